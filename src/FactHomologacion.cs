@@ -1,0 +1,206 @@
+using Dapper;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Lanrevan.WSFEHOMO;
+using Lanrevan.ModelsDB;
+using System.Security.Cryptography.X509Certificates;
+
+namespace Lanrevan
+{
+    public class FactHomologacion
+    {
+        private static LoginClass l = null;
+        private static string url = "https://wsaahomo.afip.gov.ar/ws/services/LoginCms";
+        public static async Task<ResultadoAFIP> Facturar(string TipoAfip, long Cuit, int PtoVenta, int CbteTipo, int DocTipo,
+           long DocNro, double Neto, double IVA, double Total, int CbteTipoAnterior, long NroFactAnterior,
+           int CondicionIVAReceptor)
+        {
+            try
+            {
+                if (l == null || LoginClass.Vencimiento < DateTime.Now.AddMinutes(0))
+                {
+                    string CertUrl = Application.StartupPath + @"\Certificado\certificado.pfx";
+                    l = new LoginClass("wsfe", url, CertUrl, "CERT_PASSWORD");
+                    l.hacerLogin();
+                    if (l.Token == null)
+                    {
+                        if (frmLogin.Paralelo)
+                        {
+                            var FE = FuncionesLocal.Conn.QueryFirstOrDefault<Models.FactElectronicaLocal>("Select * from \"FactElectronica\"");
+                            if (FE != null)
+                            {
+                                LoginClass.Tok = FE.Token;
+                                LoginClass.Sig = FE.Sign;
+                                LoginClass.Vencimiento = DateTime.Parse(FE.Vencimiento);
+                            }
+                        }
+                        else
+                        {
+                            var FE = await ApiDB.QueryFirstOrDefaultAsync<FactElectronica>("Select * from \"FactElectronica\"");
+                            if (FE != null)
+                            {
+                                LoginClass.Tok = FE.Token;
+                                LoginClass.Sig = FE.Sign;
+                                LoginClass.Vencimiento = FE.Vencimiento;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        LoginClass.Tok = l.Token;
+                        LoginClass.Sig = l.Sign;
+                        ActualizarCredenciales();
+                    }
+                }
+
+                var authRequest = new FEAuthRequest();
+                authRequest.Cuit = Cuit;
+                authRequest.Sign = LoginClass.Sig;
+                authRequest.Token = LoginClass.Tok;
+
+                var service = new Service();
+                service.Url = "https://wswhomo.afip.gov.ar/wsfev1/service.asmx?WSDL";
+                service.ClientCertificates.Add(l.certificado);
+
+                var req = new FECAERequest();
+                var cab = new FECAECabRequest();
+                var det = new FECAEDetRequest();
+                cab.CantReg = 1;
+                cab.PtoVta = PtoVenta;
+                cab.CbteTipo = CbteTipo;
+
+                req.FeCabReq = cab;
+
+                det.Concepto = 1;
+                det.DocTipo = DocTipo;
+                det.DocNro = DocNro;
+                det.CondicionIVAReceptorId = CondicionIVAReceptor;
+                det.CondicionIVAReceptorIdSpecified = true;
+
+                if (CbteTipo == 13 || CbteTipo == 3 || CbteTipo == 8)  //Si son ND o NC se debe agregar el campo de asociados a la factura
+                {
+                    var CompAso = new CbteAsoc();
+                    CompAso.Cuit = Cuit.ToString();
+                    CompAso.PtoVta = PtoVenta;
+                    CompAso.Nro = NroFactAnterior;
+                    CompAso.Tipo = CbteTipoAnterior;
+                    var CompAsoList = new List<CbteAsoc> { CompAso };
+                    det.CbtesAsoc = CompAsoList.ToArray();
+                }
+
+
+                var lastRes = new FERecuperaLastCbteResponse();
+                lastRes = service.FECompUltimoAutorizado(authRequest, PtoVenta, CbteTipo);
+                int last = lastRes.CbteNro;
+
+                det.CbteDesde = last + 1;
+                det.CbteHasta = last + 1;
+                det.CbteFch = DateTime.Now.ToString("yyyyMMdd");
+
+                if (TipoAfip == "Monotributo")
+                {
+                    det.ImpNeto = Total;
+                    det.ImpTotal = Total;
+                    det.ImpTotConc = 0;
+                    det.ImpOpEx = 0;
+                    det.ImpTrib = 0;
+                }
+                else
+                {
+                    det.ImpNeto = Neto;
+                    det.ImpIVA = IVA;
+                    det.ImpTotal = Total;
+                    det.ImpTotConc = 0;
+                    det.ImpOpEx = 0;
+                    det.ImpTrib = 0;
+
+                    var alicuota = new AlicIva();
+                    alicuota.Id = 5;
+                    alicuota.BaseImp = Neto;
+                    alicuota.Importe = IVA;
+
+                    var alicuota_iva = new List<AlicIva> { alicuota };
+
+                    det.Iva = alicuota_iva.ToArray();
+                }
+
+                det.MonId = "PES";
+                det.CanMisMonExt = null;
+                det.MonCotiz = 1;
+                det.MonCotizSpecified = true;
+
+                var detList = new List<FECAEDetRequest> { det };
+                req.FeDetReq = detList.ToArray();
+
+                var r = service.FECAESolicitar(authRequest, req);
+
+                if (r.FeCabResp == null)
+                {
+                    new frmMessageBox("Error", "Error al intentar realizar el comprobante fiscal.", "Error").ShowDialog();
+                    return null;
+                }
+                if (r.FeCabResp.Resultado == "A")
+                {
+                    ResultadoAFIP ItemResul = new ResultadoAFIP();
+                    ItemResul.CAE = r.FeDetResp[0].CAE;
+                    ItemResul.CAEFchVto = r.FeDetResp[0].CAEFchVto;
+                    ItemResul.CbteNumero = det.CbteDesde;
+                    return ItemResul;
+                }
+                else
+                {
+                    if (r.Errors != null)
+                    {
+                        foreach (var item in r.Errors)
+                        {
+                            new frmMessageBox("Error", "Código: " + item.Code.ToString() + " Error: " + item.Msg, "Error").ShowDialog();
+                        }
+                    }
+                    if (r.FeDetResp[0].Observaciones != null)
+                    {
+                        foreach (var item in r.FeDetResp[0].Observaciones)
+                        {
+                            new frmMessageBox("Error", "Código: " + item.Code.ToString() + " Observación: " + item.Msg, "Error").ShowDialog();
+                        }
+                    }
+                    if (r.Events != null)
+                    {
+                        foreach (var item in r.Events)
+                        {
+                            new frmMessageBox("Error", "Código: " + item.Code.ToString() + " Evento: " + item.Msg, "Error").ShowDialog();
+                        }
+                    }
+                    return null;
+
+                }
+            }
+            catch (Exception err)
+            {
+                new frmMessageBox("Error", err.Message, "Error").ShowDialog();
+                return null;
+            }
+        }
+        private static async void ActualizarCredenciales()
+        {
+            if (frmLogin.Paralelo)
+            {
+                var FE = FuncionesLocal.Conn.QueryFirstOrDefault<Models.FactElectronicaLocal>("Select * from \"FactElectronica\"");
+                FE.Sign = LoginClass.Sig;
+                FE.Token = LoginClass.Tok;
+                FE.Vencimiento = LoginClass.Vencimiento.ToString();
+                FuncionesLocal.ActualizarDatos(FE, "Id_FactElectronica", "FactElectronica");
+            }
+            else
+            {
+                var FE = await ApiDB.QueryFirstOrDefaultAsync<FactElectronica>("Select * from \"FactElectronica\"");
+                FE.Sign = LoginClass.Sig;
+                FE.Token = LoginClass.Tok;
+                FE.Vencimiento = LoginClass.Vencimiento;
+                await ApiDB.UpdateAsync("FactElectronica", "Id_FactElectronica", FE);
+            }
+        }
+    }
+}
