@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using System.Windows;
+using System.Windows.Forms;
 using System.Data;
 using System.Net;
 using System.Text.Json;
@@ -50,16 +50,19 @@ namespace Lanrevan
                     return false;
             }
         }
-        public static async Task<T> QueryFirstOrDefaultAsync<T>(string sql)
+        public static async Task<T> QueryFirstOrDefaultAsync<T>(string sql, object parameters = null)
         {
-            var lista = await QueryAsync<T>(sql);
+            var lista = await QueryAsync<T>(sql, parameters);
             if (lista == null || lista.Count == 0) return default;
             return lista.FirstOrDefault();
         }
-        public static async Task<List<T>> QueryAsync<T>(string sql)
+        /// <summary>
+        /// parameters is an object whose properties are bound as @Name in the SQL.
+        /// </summary>
+        public static async Task<List<T>> QueryAsync<T>(string sql, object parameters = null)
         {
             await ComprobarConexionConReintentoAsync();
-            var payload = new { sql };
+            var payload = new { sql, parameters };
             string jsonRequest = JsonSerializer.Serialize(payload);
 
             var httpContent = new StringContent(jsonRequest, Encoding.UTF8, "application/json");

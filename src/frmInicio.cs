@@ -175,7 +175,7 @@ namespace Lanrevan
         {
             // The static selection is cleared before the picker opens. Otherwise, closing the
             // picker without choosing would reopen the client chosen last time.
-            frmClientes.itemCliente = null;
+            Lanrevan.frmClientes.itemCliente = null;
             frmClientes frmClientes = new frmClientes(false, "");
             frmClientes.ShowDialog();
 
@@ -386,7 +386,7 @@ namespace Lanrevan
 
         private void ctaCteClienteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmClientes.itemCliente = null;
+            Lanrevan.frmClientes.itemCliente = null;
             frmClientes frmClientes = new frmClientes(false, "CtaCte");
             frmClientes.ShowDialog();
 
@@ -401,7 +401,7 @@ namespace Lanrevan
         {
             // The static selection is cleared first, for the same reason as the client pickers. A
             // closed picker then leaves it null and nothing opens.
-            frmProveedores.itemProveedor = null;
+            Lanrevan.frmProveedores.itemProveedor = null;
             frmProveedores frmProveedores = new frmProveedores();
             frmProveedores.ShowDialog();
 
@@ -424,7 +424,7 @@ namespace Lanrevan
 
         private void comprasClienteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmClientes.itemCliente = null;
+            Lanrevan.frmClientes.itemCliente = null;
             frmClientes frmClientes = new frmClientes(false, "");
             frmClientes.ShowDialog();
 

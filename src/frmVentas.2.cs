@@ -23,7 +23,6 @@ using iText.IO.Font.Constants;
 using System.Net.Http;
 using Newtonsoft.Json;
 using Lanrevan.Properties;
-using Lanrevan.View;
 
 namespace Lanrevan
 {
@@ -33,7 +32,6 @@ namespace Lanrevan
         /// PagarVenta changes ImpUnit on dollar items in this list.
         /// </summary>
         public List<Models.ItemsVenta> lstItemsVenta = new List<Models.ItemsVenta>();
-        public string TipoError;
 
 
         /// <summary>
@@ -136,7 +134,7 @@ namespace Lanrevan
                         if (longDoc == 1) { Error = true; TipoError = "Error, el cliente es " + ItemCliente.Facturacion + " y el documento no puede estar vacío o contiene error"; return; }
                     }
                     //CondicionIVAReceptor = 5, Consumidor Final.
-                    Respuesta = await FactAFIP.Facturar(frmLogin.itemParametrosFiscales.TipoRegimen, lCuit, iPtoVta, CompTipo, DocTipo, longDoc, neto, iva, dblTotal, 0, 0, CondicionIVAReceptor);
+                    Respuesta = await FactHomologacion.Facturar(frmLogin.itemParametrosFiscales.TipoRegimen, lCuit, iPtoVta, CompTipo, DocTipo, longDoc, neto, iva, dblTotal, 0, 0, CondicionIVAReceptor);
 
                     // A null answer stops the sale before any row is stored.
                     if (Respuesta == null) { Error = true; TipoError = "Error al facturar con AFIP"; return; }

@@ -36,7 +36,6 @@ namespace Lanrevan
         }
 
         public Lanrevan.ModelsDB.Clientes ItemCliente;
-        public List<Models.ItemsVenta> lstItemsVenta = new List<Models.ItemsVenta>();
 
         public string tmpVendedor;
         public bool Error;

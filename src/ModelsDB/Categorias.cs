@@ -1,0 +1,8 @@
+namespace Lanrevan.ModelsDB
+{
+    public class Categorias
+    {
+        public int IdCategorias { get; set; }
+        public string Descripcion { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace Lanrevan.ModelsDB
+{
+    public class ProveedoresCtaCte
+    {
+        public long Id { get; set; }
+        public int IdProveedores { get; set; }
+        public DateTime Fecha { get; set; }
+        public string Hora { get; set; }
+        public string Descripcion { get; set; }
+        public string Tipo { get; set; }
+        public double Importe { get; set; }
+        public string Usuario { get; set; }
+    }
+}

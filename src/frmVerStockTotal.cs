@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Lanrevan.ModelsDB;
+
+namespace Lanrevan
+{
+    public partial class frmVerStockTotal : Form
+    {
+        public frmVerStockTotal()
+        {
+        }
+    }
+}
