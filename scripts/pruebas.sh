@@ -1,13 +1,16 @@
 #!/usr/bin/env bash
 # Builds and runs the tests on a fresh database (lanrevan_pruebas) and a stand-in server of
-# their own on port 5081.
+# their own on port 5081 (LANREVAN_PUERTO sets another port, with a database of its own).
 set -euo pipefail
 raiz="$(cd "$(dirname "$0")/.." && pwd)"
-pkill -f "Servidor.dll --LANREVAN_URL=http://127.0.0.1:5081" && sleep 1 || true
-su postgres -c "psql -qAt -c 'DROP DATABASE IF EXISTS lanrevan_pruebas'" 2>/dev/null || true
-bash "$raiz/scripts/servicios.sh" lanrevan_pruebas 5081
+puerto="${LANREVAN_PUERTO:-5081}"
+base="lanrevan_pruebas${LANREVAN_PUERTO:+_$puerto}"
+pkill -f "Servidor.dll --LANREVAN_URL=http://127.0.0.1:$puerto" && sleep 1 || true
+su postgres -c "psql -qAt -c 'DROP DATABASE IF EXISTS $base'" 2>/dev/null || true
+bash "$raiz/scripts/servicios.sh" "$base" "$puerto"
 dotnet build -v q -nologo "$raiz/tests" > /dev/null
 salida="$raiz/tests/bin/Debug/net48"
+sed -i "s#127.0.0.1:[0-9]*/#127.0.0.1:$puerto/#" "$salida/Configuracion.xml"
 rm -f "$salida/Datos.db"
 bash "$raiz/scripts/local.sh" "$salida"
 export LANG=es_AR.UTF-8 MONO_IOMAP=all
