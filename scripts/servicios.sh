@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts what the program needs on this machine, when it is not already running:
 # PostgreSQL with the database (created from src/BaseDatos/Remota.sql the first time) and the
-# stand-in server of stubs/Servidor (data API, AFIP, vendor service and dollar rate).
+# stand-in server of stubs/Servidor (data API, AFIP, vendor service and dollar rate) and the
+# ticket printer's CUPS-PDF queue.
 # Usage: servicios.sh DATABASE PORT
 set -euo pipefail
 raiz="$(cd "$(dirname "$0")/.." && pwd)"
@@ -20,6 +21,8 @@ if [ -z "$(psql_pg "-c \"SELECT 1 FROM pg_database WHERE datname = '$base'\"")" 
     psql_pg "-c \"CREATE DATABASE $base OWNER lanrevan\""
     PGPASSWORD=lanrevan psql -v ON_ERROR_STOP=1 -q -h 127.0.0.1 -U lanrevan -d "$base" -f "$raiz/src/BaseDatos/Remota.sql"
 fi
+
+bash "$raiz/scripts/impresora.sh"
 
 if ! curl -s -o /dev/null -X POST "http://127.0.0.1:$puerto/api/db/test"; then
     dotnet build -v q -nologo "$raiz/stubs/Servidor" > /dev/null

@@ -1,0 +1,9 @@
+#!/usr/bin/env bash
+# The ticket printer's stand-in: a CUPS-PDF queue named "Ticket" (the Impresora parameter of
+# Datos.db), started when missing. Each ticket printed becomes a PDF in ~/PDF.
+set -euo pipefail
+pgrep -x cupsd > /dev/null || /usr/sbin/cupsd
+for _ in $(seq 1 20); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 0.5; done
+if ! lpstat -p Ticket > /dev/null 2>&1; then
+    lpadmin -p Ticket -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_noopt.ppd 2> /dev/null
+fi
