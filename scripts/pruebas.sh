@@ -13,6 +13,7 @@ salida="$raiz/tests/bin/Debug/net48"
 sed -i "s#127.0.0.1:[0-9]*/#127.0.0.1:$puerto/#" "$salida/Configuracion.xml"
 rm -f "$salida/Datos.db"
 bash "$raiz/scripts/local.sh" "$salida"
+bash "$raiz/scripts/certificado.sh" "$salida"
 export LANG=es_AR.UTF-8 MONO_IOMAP=all
 cd "$salida"
 xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe Lanrevan.Tests.dll -noshadow -noappdomain "$@"

@@ -13,7 +13,7 @@ namespace Lanrevan
     public class FactHomologacion
     {
         private static LoginClass l = null;
-        private static string url = "https://wsaahomo.afip.gov.ar/ws/services/LoginCms";
+        private static string url = FuncionesDB.Configuracion("UrlWsaa");
         public static async Task<ResultadoAFIP> Facturar(string TipoAfip, long Cuit, int PtoVenta, int CbteTipo, int DocTipo,
            long DocNro, double Neto, double IVA, double Total, int CbteTipoAnterior, long NroFactAnterior,
            int CondicionIVAReceptor)
@@ -62,7 +62,7 @@ namespace Lanrevan
                 authRequest.Token = LoginClass.Tok;
 
                 var service = new Service();
-                service.Url = "https://wswhomo.afip.gov.ar/wsfev1/service.asmx?WSDL";
+                service.Url = FuncionesDB.Configuracion("UrlWsfe");
                 service.ClientCertificates.Add(l.certificado);
 
                 var req = new FECAERequest();

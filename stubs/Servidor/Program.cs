@@ -9,6 +9,7 @@ var app = builder.Build();
 Ajustes.Leer(app.Configuration);
 
 ApiDatos.Map(app);
+Afip.Map(app);
 
 app.Run(Ajustes.Url);
 
