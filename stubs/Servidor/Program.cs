@@ -10,6 +10,7 @@ Ajustes.Leer(app.Configuration);
 
 ApiDatos.Map(app);
 ListasProductos.Map(app);
+Afip.Map(app);
 
 app.Run(Ajustes.Url);
 
