@@ -221,6 +221,9 @@ namespace Lanrevan
         public static bool InsertarDatosMasivo(List<Object>Item, string NombreId, string NombreTabla)
         {
             if (Item.Count == 0) return false;
+            // The key is copied too, so the local rows keep the remote keys: Backup Local resumes
+            // from the highest local key, and the other tables refer to Ventas by its key.
+            NombreId = null;
 
             Datos = "";
             Campos = "";
@@ -232,8 +235,8 @@ namespace Lanrevan
                 }
                 else
                 {
-                    // A null value is still added, as an empty value, so each row lists as many
-                    // values as there are columns.
+                    // A null value is still added, as an empty value (NULL for a date), so each
+                    // row lists as many values as there are columns.
                     GenerarCampoDatos(propiedad, propiedad.Name, "", NombreId);
                 }
             }
@@ -298,6 +301,8 @@ namespace Lanrevan
             }
             else if (Campos.PropertyType == typeof(DateTime) || Campos.PropertyType == typeof(DateTime?))
             {
+                // An empty value is a null date (InsertarDatosMasivo), such as an open Caja's FechaCierre.
+                if (v == "") { IngresoCampo(n, "NULL", "Numero"); return; }
                 DateTime x = DateTime.Parse(v);
                 // Only the date is kept, as yyyy-MM-dd; the time of day is dropped.
                 IngresoCampo(n, x.Date.ToString("yyyy-MM-dd"), "Texto");

@@ -451,10 +451,10 @@ namespace Lanrevan
                     {
                         // obtenemos el precio de la api externa
                         var apiDolar = FuncionesApi.ObtenerDolar();
-                        // When no rate is returned, the stored parameters stay as they were and
-                        // the warning label is shown. The loop still waits 15 minutes and tries
-                        // again.
-                        if (apiDolar != null)
+                        // When no rate is returned (a null result), the stored parameters stay
+                        // as they were and the warning label is shown. The loop still waits 15
+                        // minutes and tries again.
+                        if (apiDolar.Result != null)
                         {
                             var ItemParametrosDb = await ApiDB.QueryAsync<Parametros>($"Select * from \"Parametros\"");
                             foreach (Parametros itemParametros in ItemParametrosDb)
