@@ -9,6 +9,8 @@ var app = builder.Build();
 Ajustes.Leer(app.Configuration);
 
 ApiDatos.Map(app);
+Vendedor.Map(app);
+Dolar.Map(app);
 
 app.Run(Ajustes.Url);
 
