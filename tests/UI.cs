@@ -107,11 +107,12 @@ namespace Lanrevan.Tests
         }
 
         /// <summary>
-        /// Waits until every async void handler started so far has finished.
+        /// Waits until every async void handler started so far has finished (the test's own body,
+        /// run by Ejecutar as one of them, is the one left).
         /// </summary>
         public static Task Terminar(int segundos = 60)
         {
-            return Esperar(() => contexto.Pendientes == 0, segundos);
+            return Esperar(() => contexto.Pendientes <= 1, segundos);
         }
 
         /// <summary>
@@ -161,6 +162,18 @@ namespace Lanrevan.Tests
                     var respuesta = Preguntas.Dequeue();
                     (respuesta == DialogResult.Yes ? caja.btnSi : respuesta == DialogResult.No ? caja.btnNo : caja.btnCancelar).PerformClick();
                 }
+            }
+            // The standard MessageBox (Mono's MessageBox+MessageBoxForm, buttons "OK", "Yes", "No"...):
+            // recorded the same way; OK alone is pressed, a question takes the next queued answer.
+            foreach (var caja in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm").ToList())
+            {
+                var botones = caja.Controls.OfType<Button>().ToList();
+                bool soloOk = botones.Count == 1 && botones[0].Text == "OK";
+                if (!soloOk && Preguntas.Count == 0)
+                    continue;
+                Mensajes.Add(caja.Text + ": " + Campo<string>(caja, "msgbox_text"));
+                string boton = soloOk ? "OK" : Preguntas.Dequeue().ToString();
+                botones.First(b => b.Text == boton).PerformClick();
             }
             foreach (var entrada in Application.OpenForms.OfType<frmInputBox>().Where(f => f.Visible).ToList())
             {
