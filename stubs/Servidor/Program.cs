@@ -11,6 +11,8 @@ Ajustes.Leer(app.Configuration);
 ApiDatos.Map(app);
 ListasProductos.Map(app);
 Afip.Map(app);
+Vendedor.Map(app);
+Dolar.Map(app);
 
 app.Run(Ajustes.Url);
 
