@@ -425,6 +425,9 @@ namespace Lanrevan
                 }
             }
             itemsVentaBindingSource.ResetBindings(false);
+            // Mono's grid throws when its current row lies past the end of the new list (the last
+            // line deleted), so the first row is made current before the list is replaced.
+            if (itemsVentaBindingSource.Count > 0) itemsVentaBindingSource.Position = 0;
             // The grid is bound to a copy of the list, so every change to lstItemsVenta needs this
             // call before it shows.
             itemsVentaBindingSource.DataSource = lstItemsVenta.ToList();
