@@ -201,6 +201,7 @@ namespace Lanrevan
                 fmessage.ShowDialog();
                 return;
             }
+            Error = false;
             double dblTotal;
             try
             {
