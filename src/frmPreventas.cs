@@ -237,6 +237,7 @@ namespace Lanrevan
                 Recargo = busItemPreventas.Recargo,
                 ImporteDescuento = busItemPreventas.ImporteDescuento,
                 ImporteRecargo = busItemPreventas.ImporteRecargo,
+                Redondeo = busItemPreventas.Redondeo,
                 Total = busItemPreventas.Total,
                 Moneda = busItemPreventas.Moneda,
                 TipoFactura = "Manual",
