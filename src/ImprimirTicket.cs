@@ -25,7 +25,7 @@ namespace Lanrevan
 
         /// <summary>
         /// Prints on the printer named in the fiscal parameters. imCompAfip is read only for
-        /// vouchers other than "Manual", and for those it must not be null.
+        /// vouchers other than "Manual" and "Presupuesto", and for those it must not be null.
         /// </summary>
         public static void Iniciar(List<ItemsVenta> lsItemsVenta, DetalleVenta imDetalleVenta, CompAfip imCompAfip)
         {
@@ -63,16 +63,16 @@ namespace Lanrevan
 
             string TipoRegimen = frmLogin.itemParametrosFiscales.TipoRegimen;
             string CondVenta = "Cons Final";
-            // A "Manual" voucher prints as a delivery note and skips the voucher type block, so
-            // itemCompAfip is not read.
-            if (itemDetalleVenta.TipoComprobante == "Manual")
+            // A "Manual" voucher prints as a delivery note and a "Presupuesto" as a quote; both skip
+            // the voucher type block, so itemCompAfip is not read.
+            if (itemDetalleVenta.TipoComprobante == "Manual" || itemDetalleVenta.TipoComprobante == "Presupuesto")
             {
                 TickeY = new Font("Terminal", 12, FontStyle.Regular);
                 formato.Alignment = StringAlignment.Center;
                 // The extra 5 units before and after the larger title keep the 12-point text clear
                 // of the lines next to it.
                 ArribaAbajo += 5;
-                e.Graphics.DrawString("REMITO", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                e.Graphics.DrawString(itemDetalleVenta.TipoComprobante == "Manual" ? "REMITO" : "PRESUPUESTO", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
 
                 TickeY = new Font("Terminal", 9, FontStyle.Regular);
                 ArribaAbajo += 5;
@@ -297,7 +297,7 @@ namespace Lanrevan
 
                 e.Graphics.DrawString("Recargo...", TickeY, Brushes.Black, 0, ArribaAbajo += Separacion);
                 formato.Alignment = StringAlignment.Far;
-                e.Graphics.DrawString("-" + ImpRecargo, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
+                e.Graphics.DrawString(ImpRecargo, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
             }
 
             // ImpDesc and ImpRec are fixed amounts, and they are applied after both percentages.
@@ -337,7 +337,7 @@ namespace Lanrevan
 
                 e.Graphics.DrawString("Recargo...", TickeY, Brushes.Black, 0, ArribaAbajo += Separacion);
                 formato.Alignment = StringAlignment.Far;
-                e.Graphics.DrawString("-" + ImpRecargo, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
+                e.Graphics.DrawString(ImpRecargo, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
             }
 
             // Rounding is printed only when it is enabled and non-zero. It is shown but not added
@@ -436,8 +436,8 @@ namespace Lanrevan
 
 
 
-            // Observaciones must not be null. Only an empty string skips this block.
-            if (itemDetalleVenta.Observaciones != "")
+            // A pre-sale or quote made before the payment panel was used has no note (null).
+            if (!string.IsNullOrEmpty(itemDetalleVenta.Observaciones))
             {
                 string Observaciones;
                 // The note is cut to 30 characters. It starts at x 140 with near alignment, so it
