@@ -18,7 +18,7 @@ namespace Lanrevan.Tests
         private static int contador;
         private static readonly string prefijo = "V" + DateTime.Now.ToString("HHmmss");
 
-        private static async Task<Productos> NuevoProducto(double precio, double stock, string controla = "SI", string hijos = "NO")
+        internal static async Task<Productos> NuevoProducto(double precio, double stock, string controla = "SI", string hijos = "NO")
         {
             string codigo = prefijo + "-" + (++contador).ToString("000");
             var p = new Productos { IdProducto = codigo, CodigoBarras = "CB" + codigo, Descripcion = "Producto " + codigo, Proveedor = "Prov", Categoria = "", IVA = 21,
@@ -27,7 +27,7 @@ namespace Lanrevan.Tests
             return p;
         }
 
-        private static async Task<Clientes> NuevoCliente(string facturacion = "Consumidor Final", string documento = "20123456789")
+        internal static async Task<Clientes> NuevoCliente(string facturacion = "Consumidor Final", string documento = "20123456789")
         {
             var c = new Clientes { CodCliente = prefijo + "-C" + (++contador).ToString("000"), DescCliente = "Cliente " + prefijo + " " + contador, Documento = documento,
                 Direccion = "Calle 1", Facturacion = facturacion, TipoCliente = "Publico General", Saldo = 0 };
@@ -40,7 +40,7 @@ namespace Lanrevan.Tests
             return ApiDB.QueryFirstOrDefaultAsync<Productos>("Select * from \"Productos\" where \"IdProducto\" = @Cod", new { Cod = p.IdProducto });
         }
 
-        private static Task<Numeradores> Numeradores()
+        internal static Task<Numeradores> Numeradores()
         {
             return ApiDB.QueryFirstOrDefaultAsync<Numeradores>("Select * from \"Numeradores\"");
         }
@@ -64,7 +64,7 @@ namespace Lanrevan.Tests
         /// <summary>
         /// Lets queued clicks start, then waits for every handler (and the dialogs it opened).
         /// </summary>
-        private static async Task Hecho()
+        internal static async Task Hecho()
         {
             await Task.Delay(50);
             await UI.Esperar(() => !Application.OpenForms.OfType<Form>().Any(f => f.Visible && f.Modal));
@@ -78,19 +78,19 @@ namespace Lanrevan.Tests
             return Hecho();
         }
 
-        private static Task Pulsar(Button boton)
+        internal static Task Pulsar(Button boton)
         {
             UI.Publicar(() => boton.PerformClick());
             return Hecho();
         }
 
-        private static void Escribir(TextBox caja, string texto)
+        internal static void Escribir(TextBox caja, string texto)
         {
             caja.Text = texto;
             Disparar(caja, "OnLeave", EventArgs.Empty);
         }
 
-        private static async Task<frmVentas> AbrirVenta()
+        internal static async Task<frmVentas> AbrirVenta()
         {
             await Sesion.Iniciar();
             // A failed test may have left its sale open.
@@ -103,7 +103,7 @@ namespace Lanrevan.Tests
             return frm;
         }
 
-        private static Task Escanear(frmVentas frm, Productos p)
+        internal static Task Escanear(frmVentas frm, Productos p)
         {
             frm.txtCodBarras.Text = p.CodigoBarras;
             UI.Publicar(() => Disparar(frm.txtCodBarras, "OnKeyPress", new KeyPressEventArgs('\r')));
@@ -115,7 +115,7 @@ namespace Lanrevan.Tests
             return frm.lstItemsVenta.SingleOrDefault(x => x.Codigo == p.IdProducto);
         }
 
-        private static async Task ElegirCliente(frmVentas frm, Clientes c)
+        internal static async Task ElegirCliente(frmVentas frm, Clientes c)
         {
             UI.Publicar(() => frm.btnBuscarCliente.PerformClick());
             var picker = await UI.Formulario<frmClientes>();
@@ -126,7 +126,7 @@ namespace Lanrevan.Tests
             Assert.Equal(c.DescCliente, frm.LblDescClie.Text);
         }
 
-        private static async Task AbrirPago(frmVentas frm)
+        internal static async Task AbrirPago(frmVentas frm)
         {
             frm.btnPagar.PerformClick();
             await Hecho();
