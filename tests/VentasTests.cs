@@ -40,7 +40,7 @@ namespace Lanrevan.Tests
             return ApiDB.QueryFirstOrDefaultAsync<Productos>("Select * from \"Productos\" where \"IdProducto\" = @Cod", new { Cod = p.IdProducto });
         }
 
-        private static Task<Numeradores> Numeradores()
+        internal static Task<Numeradores> Numeradores()
         {
             return ApiDB.QueryFirstOrDefaultAsync<Numeradores>("Select * from \"Numeradores\"");
         }
