@@ -1,7 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
@@ -14,8 +11,8 @@ using Xunit;
 namespace Lanrevan.Tests
 {
     /// <summary>
-    /// AFIP's electronic invoice through FactHomologacion.Facturar, with the arguments PagarVenta computes
-    /// (frmVentas.2.cs), against the AFIP stand-in (WSAA and WSFEv1).
+    /// AFIP's electronic invoice (J6) through Nueva Venta, and FactHomologacion.Facturar with the arguments
+    /// PagarVenta computes (frmVentas.2.cs), against the AFIP stand-in (WSAA and WSFEv1).
     /// </summary>
     public class AfipTests
     {
@@ -28,47 +25,83 @@ namespace Lanrevan.Tests
             return FactHomologacion.Facturar(regimen, Emisor, 1, tipo, docTipo, doc, neto, iva, total, 0, 0, condicion);
         }
 
+        /// <summary>
+        /// Pays a sale of one product, to the client when given, with RFiscal in Nueva Venta (J6); returns the
+        /// sale's CompAfip row, or null when nothing was written (no Ventas row either).
+        /// </summary>
+        static async Task<CompAfip> VentaFiscal(frmVentas frm, Productos p, Clientes cliente = null)
+        {
+            if (frm.GroupPagar.Visible)
+                frm.btnCancelar.PerformClick();
+            frm.btnAnularVta.PerformClick();
+            UI.Mensajes.Clear();
+            long id = (await VentasTests.Numeradores()).IdVenta + 1;
+            if (cliente != null)
+                await VentasTests.ElegirCliente(frm, cliente);
+            await VentasTests.Escanear(frm, p);
+            await VentasTests.AbrirPago(frm);
+            frm.RFiscal.Checked = true;
+            await VentasTests.Pulsar(frm.btnPagar);
+            var venta = await ApiDB.QueryFirstOrDefaultAsync<Ventas>("Select * from \"Ventas\" where \"IdVenta\" = @Id", new { Id = id });
+            var comp = await ApiDB.QueryFirstOrDefaultAsync<CompAfip>("Select * from \"CompAfip\" where \"IdVenta\" = @Id", new { Id = id });
+            Assert.Equal(venta?.NumeroFactura, comp == null ? null : comp.PuntoVta + "-" + comp.NumeroComp);
+            return comp;
+        }
+
+        // The last number AFIP authorised for this issuer's point of sale 1 and the type (the ticket of the last sale).
+        static int Ultimo(int tipo)
+        {
+            return new Service { Url = FuncionesDB.Configuracion("UrlWsfe") }.FECompUltimoAutorizado(new FEAuthRequest { Cuit = Emisor, Token = LoginClass.Tok, Sign = LoginClass.Sig }, 1, tipo).CbteNro;
+        }
+
         [Fact]
-        public void J6_FacturaElectronicaAutorizadaConCaeNumeroYQr()
+        public void J6_VentaFiscalDesdeNuevaVentaConCaeNumeroYQr()
         {
             UI.Ejecutar(async () =>
             {
-                await Sesion.Iniciar();
-                string vto = DateTime.Now.AddDays(10).ToString("yyyyMMdd");
+                var p = await VentasTests.NuevoProducto(1210, 100);
+                var frm = await VentasTests.AbrirVenta();
 
-                var b1 = await Facturar("Resp Inscripto", 6, 96, 1, 100, 5);          // no client: Factura B
-                var b2 = await Facturar("Resp Inscripto", 6, 96, 20123456, 250.5, 5); // Consumidor Final with DNI
-                Assert.Matches("^[0-9]{14}$", b1.CAE);
-                Assert.Equal(vto, b1.CAEFchVto);
-                Assert.Equal(b1.CbteNumero + 1, b2.CbteNumero);
-                Assert.NotEqual(b1.CAE, b2.CAE);
-                Assert.NotNull(await Facturar("Monotributo", 11, 96, 1, 100, 5));        // Monotributo issuer: Factura C
+                // No client: Factura B to a Consumidor Final, printed with CAE, expiry and QR; the next sale is the next number.
+                var b = await VentaFiscal(frm, p);
+                Assert.Equal(("6", "96", "1", "5", "1"), (b.TipoComp, b.TipoDoc, b.NumDoc, b.CondicionIVAReceptor, b.PuntoVta));
+                Assert.Matches("^[0-9]{14}$", b.CAE);
+                Assert.Equal(DateTime.Now.AddDays(10).ToString("yyyyMMdd"), b.VencCAE);
+                Assert.StartsWith("https://www.afip.gob.ar/fe/qr/?p=", b.StrQR);
+                Assert.Contains("\"tipoCmp\":6,\"nroCmp\":" + b.NumeroComp + ",\"importe\":1210.00", Encoding.UTF8.GetString(Convert.FromBase64String(b.StrQR.Substring(33))));
+                int n = int.Parse(b.NumeroComp);
+                Assert.Equal(n, Ultimo(6));
+                string pdf = "Fiscal_6_1-" + n + ".pdf", texto = VentasTests.TextoPdf(pdf);
+                Assert.Contains(b.CAE, texto);
+                Assert.Contains(b.VencCAE, texto);
+                Assert.Equal(b.StrQR, VentasTests.TextoPdf(pdf, "pdftoppm -png -r 150 -singlefile {0} {0} && zbarimg -q --raw {0}.png 2>/dev/null").Trim());
+                Assert.Equal((n + 1).ToString(), (await VentaFiscal(frm, p)).NumeroComp);
 
-                // Factura A to a Responsable Inscripto: a wrong check digit is AFIP's error, and takes no number.
-                var a0 = await Facturar("Resp Inscripto", 1, 80, 20123456786, 1210, 1);
-                Assert.Null(await Facturar("Resp Inscripto", 1, 80, 20123456780, 1210, 1));
-                Assert.Contains("Error: Código: 10015 Observación: El campo DocNro 20123456780 no es un CUIT valido: el digito verificador no corresponde.", UI.Mensajes);
-                var a = await Facturar("Resp Inscripto", 1, 80, 20123456786, 1210, 1);
-                Assert.Equal(a0.CbteNumero + 1, a.CbteNumero);
+                // A Responsable Inscripto gets Factura A to its CUIT; without a document (refused before AFIP) or with
+                // a wrong check digit (AFIP's error) nothing is written and no number is used.
+                int a = Ultimo(1);
+                Assert.Null(await VentaFiscal(frm, p, await VentasTests.NuevoCliente("IVA Responsable Inscripto", "")));
+                Assert.Equal(new[] { "Error: Error, el cliente es Responsable Inscripto y el documento no puede estar vacío o contiene error" }, UI.Mensajes);
+                Assert.Null(await VentaFiscal(frm, p, await VentasTests.NuevoCliente("IVA Responsable Inscripto", "20-12345678-0")));
+                Assert.Equal(new[] { "Error: Código: 10015 Observación: El campo DocNro 20123456780 no es un CUIT valido: el digito verificador no corresponde.",
+                    "Error: Error al facturar con AFIP" }, UI.Mensajes);
+                var fa = await VentaFiscal(frm, p, await VentasTests.NuevoCliente("IVA Responsable Inscripto", "20-12345678-6"));
+                Assert.Equal(("1", "80", "20123456786", "1", (a + 1).ToString()), (fa.TipoComp, fa.TipoDoc, fa.NumDoc, fa.CondicionIVAReceptor, fa.NumeroComp));
+                frm.Close();
+                Assert.NotNull(await Facturar("Monotributo", 11, 96, 1, 100, 5)); // a Monotributo issuer: Factura C
 
-                // The QR: AFIP's URL with the receipt's data as base64 JSON.
-                string qr = Funciones.GenerarStrQr(new DateTime(2026, 3, 5), Emisor, 1, 1, a.CbteNumero, 1210, a.CAE, 80, 20123456786);
-                Assert.StartsWith("https://www.afip.gob.ar/fe/qr/?p=", qr);
-                Assert.Equal("{\"ver\":1,\"fecha\":\"2026-03-05\",\"cuit\":30712345671,\"ptoVta\":1,\"tipoCmp\":1,\"nroCmp\":" + a.CbteNumero
-                    + ",\"importe\":1210.00,\"moneda\":\"PES\",\"ctz\":1,\"tipoDocRec\":80,\"nroDocRec\":20123456786,\"tipoCodAut\":\"E\",\"codAut\":" + a.CAE + "}",
-                    Encoding.UTF8.GetString(Convert.FromBase64String(qr.Substring(qr.IndexOf("=") + 1))));
-
-                // The printed Factura A carries the CAE, its expiry and the QR.
-                var det = new DetalleVenta { Fecha = DateTime.Now, Hora = "10:00:00", Total = 1210, Observaciones = "", TipoComprobante = "Fiscal",
-                    PuntoVenta = 1, NroComprobante = a.CbteNumero, CAE = a.CAE, CAEVencimiento = a.CAEFchVto, strQR = qr };
-                var cliente = new Clientes { CodCliente = "RI-J6", DescCliente = "Cliente Inscripto J6", Documento = "20-12345678-6", Direccion = "Calle 1", Facturacion = "IVA Responsable Inscripto" };
-                var comp = new CompAfip { Fecha = DateTime.Today, TipoComp = "1", PuntoVta = "1", NumeroComp = a.CbteNumero.ToString(), CAE = a.CAE, VencCAE = a.CAEFchVto, StrQR = qr };
-                var items = new List<ItemsVenta> { new ItemsVenta { Codigo = "0001", Descripcion = "Producto Libre", Cantidad = 1, ImpUnit = 1210, ImpTotal = 1210, ImpOrig = 1210, Moneda = "PES", TipoVenta = "Publico" } };
-                await Funciones.Imprimir(items, det, cliente, comp);
-                string texto = Texto("Facturas/Fiscal_1_1-" + a.CbteNumero + ".pdf");
-                Assert.Contains(a.CAE, texto);
-                Assert.Contains(a.CAEFchVto, texto);
-                Assert.Contains("Comprobante Autorizado", texto);
+                // Facturación Local: the fiscal identity of Datos.db, the same CUIT and point of sale.
+                await Sesion.Ingresar(paralelo: true);
+                try
+                {
+                    frm = await VentasTests.AbrirVenta(false);
+                    Assert.Equal((n + 2).ToString(), (await VentaFiscal(frm, p)).NumeroComp);
+                    frm.Close();
+                }
+                finally
+                {
+                    await Sesion.Ingresar();
+                }
             });
         }
 
@@ -133,14 +166,6 @@ namespace Lanrevan.Tests
                 FuncionesLocal.ActualizarDatos(new FactElectronicaLocal { Id_FactElectronica = 1, Token = token, Sign = sign, Vencimiento = vence.ToString() }, "Id_FactElectronica", "FactElectronica");
             else
                 await ApiDB.UpdateAsync("FactElectronica", "Id_FactElectronica", new FactElectronica { Id_FactElectronica = 1, Token = token, Sign = sign, Vencimiento = vence });
-        }
-
-        static string Texto(string pdf)
-        {
-            var p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-            string texto = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return texto;
         }
     }
 }

@@ -18,19 +18,19 @@ namespace Lanrevan.Tests
         private static int contador;
         private static readonly string prefijo = "V" + DateTime.Now.ToString("HHmmss");
 
-        private static async Task<Productos> NuevoProducto(double precio, double stock, string controla = "SI", string hijos = "NO")
+        internal static async Task<Productos> NuevoProducto(double precio, double stock, string controla = "SI", string hijos = "NO", string categoria = "")
         {
             string codigo = prefijo + "-" + (++contador).ToString("000");
-            var p = new Productos { IdProducto = codigo, CodigoBarras = "CB" + codigo, Descripcion = "Producto " + codigo, Proveedor = "Prov", Categoria = "", IVA = 21,
+            var p = new Productos { IdProducto = codigo, CodigoBarras = "CB" + codigo, Descripcion = "Producto " + codigo, Proveedor = "Prov", Categoria = categoria, IVA = 21,
                 PrecioCosto = precio / 2, PrecioPublico = precio, PrecioMayorista = precio * 0.8, CantStock = stock, ControlaStock = controla, Hijos = hijos, Moneda = "PES", VentaPublico = "SI" };
             await ApiDB.InsertAsync("Productos", p);
             return p;
         }
 
-        private static async Task<Clientes> NuevoCliente(string facturacion = "Consumidor Final", string documento = "20123456789")
+        internal static async Task<Clientes> NuevoCliente(string facturacion = "Consumidor Final", string documento = "20123456789", string tipo = "Publico General")
         {
             var c = new Clientes { CodCliente = prefijo + "-C" + (++contador).ToString("000"), DescCliente = "Cliente " + prefijo + " " + contador, Documento = documento,
-                Direccion = "Calle 1", Facturacion = facturacion, TipoCliente = "Publico General", Saldo = 0 };
+                Direccion = "Calle 1", Facturacion = facturacion, TipoCliente = tipo, Saldo = 0 };
             await ApiDB.InsertAsync("Clientes", c);
             return await ApiDB.QueryFirstOrDefaultAsync<Clientes>("Select * from \"Clientes\" where \"CodCliente\" = @Cod", new { Cod = c.CodCliente });
         }
@@ -40,7 +40,7 @@ namespace Lanrevan.Tests
             return ApiDB.QueryFirstOrDefaultAsync<Productos>("Select * from \"Productos\" where \"IdProducto\" = @Cod", new { Cod = p.IdProducto });
         }
 
-        private static Task<Numeradores> Numeradores()
+        internal static Task<Numeradores> Numeradores()
         {
             return ApiDB.QueryFirstOrDefaultAsync<Numeradores>("Select * from \"Numeradores\"");
         }
@@ -64,21 +64,21 @@ namespace Lanrevan.Tests
         /// <summary>
         /// Lets queued clicks start, then waits for every handler (and the dialogs it opened).
         /// </summary>
-        private static async Task Hecho()
+        internal static async Task Hecho()
         {
             await Task.Delay(50);
             await UI.Esperar(() => !Application.OpenForms.OfType<Form>().Any(f => f.Visible && f.Modal));
             await UI.Terminar();
         }
 
-        private static Task Clic(DataGridView grilla, int fila, int columna, string evento = "OnCellClick")
+        internal static Task Clic(DataGridView grilla, int fila, int columna, string evento = "OnCellClick")
         {
             grilla.CurrentCell = grilla.Rows[fila].Cells[columna];
             UI.Publicar(() => Disparar(grilla, evento, new DataGridViewCellEventArgs(columna, fila)));
             return Hecho();
         }
 
-        private static Task Pulsar(Button boton)
+        internal static Task Pulsar(Button boton)
         {
             UI.Publicar(() => boton.PerformClick());
             return Hecho();
@@ -90,32 +90,36 @@ namespace Lanrevan.Tests
             Disparar(caja, "OnLeave", EventArgs.Empty);
         }
 
-        private static async Task<frmVentas> AbrirVenta()
+        /// <summary>
+        /// Opens Nueva Venta from the menu, in the admin's session, or in the session open when admin is false.
+        /// </summary>
+        internal static async Task<frmVentas> AbrirVenta(bool admin = true)
         {
-            await Sesion.Iniciar();
+            if (admin)
+                await Sesion.Iniciar();
             // A failed test may have left its sale open.
             foreach (var anterior in Application.OpenForms.OfType<frmVentas>().ToList())
                 anterior.Close();
             UI.Menu("nuevaVentaToolStripMenuItem");
             var frm = await UI.Formulario<frmVentas>();
             await Hecho();
-            Assert.Equal("admin", frm.Vendedor.Text);
+            Assert.Equal(frmLogin.itemUsuario.Usuario, frm.Vendedor.Text);
             return frm;
         }
 
-        private static Task Escanear(frmVentas frm, Productos p)
+        internal static Task Escanear(frmVentas frm, Productos p)
         {
             frm.txtCodBarras.Text = p.CodigoBarras;
             UI.Publicar(() => Disparar(frm.txtCodBarras, "OnKeyPress", new KeyPressEventArgs('\r')));
             return Hecho();
         }
 
-        private static Models.ItemsVenta Linea(frmVentas frm, Productos p)
+        internal static Models.ItemsVenta Linea(frmVentas frm, Productos p)
         {
             return frm.lstItemsVenta.SingleOrDefault(x => x.Codigo == p.IdProducto);
         }
 
-        private static async Task ElegirCliente(frmVentas frm, Clientes c)
+        internal static async Task ElegirCliente(frmVentas frm, Clientes c)
         {
             UI.Publicar(() => frm.btnBuscarCliente.PerformClick());
             var picker = await UI.Formulario<frmClientes>();
@@ -126,18 +130,21 @@ namespace Lanrevan.Tests
             Assert.Equal(c.DescCliente, frm.LblDescClie.Text);
         }
 
-        private static async Task AbrirPago(frmVentas frm)
+        internal static async Task AbrirPago(frmVentas frm)
         {
             frm.btnPagar.PerformClick();
             await Hecho();
             Assert.True(frm.GroupPagar.Visible && frm.btnPagar.Enabled);
         }
 
-        private static string TextoPdf(string nombre)
+        /// <summary>
+        /// What a shell command ({0}: the quoted path of a document in Facturas) prints; by default the text of the PDF.
+        /// </summary>
+        internal static string TextoPdf(string nombre, string orden = "pdftotext -layout {0} -")
         {
             string ruta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Facturas", nombre);
             Assert.True(File.Exists(ruta), ruta);
-            var proceso = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + ruta + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+            var proceso = Process.Start(new ProcessStartInfo("sh", "-c \"" + string.Format(orden, "'" + ruta + "'") + "\"") { RedirectStandardOutput = true, UseShellExecute = false });
             string texto = proceso.StandardOutput.ReadToEnd();
             proceso.WaitForExit();
             return texto;
