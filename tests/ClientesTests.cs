@@ -23,12 +23,16 @@ namespace Lanrevan.Tests
         }
 
         /// <summary>
-        /// Opens a form that takes the client chosen in frmClientes (Modificar Cliente, Cta Cte
-        /// Cliente, Compras Cliente) as frmInicio opens it after the picker, and waits for its load.
+        /// Opens a form that takes a client (Modificar Cliente, Cta Cte Cliente, Compras Cliente) as a user
+        /// does: the main window's menu entry, then the client searched by code and selected in frmClientes.
         /// </summary>
-        private static async Task<T> AbrirConCliente<T>(Func<T> crear) where T : Form
+        private static async Task<T> AbrirConCliente<T>(string menu, Clientes cliente) where T : Form
         {
-            UI.Publicar(() => { using (var frm = crear()) frm.ShowDialog(); });
+            UI.Menu(menu);
+            var picker = await UI.Formulario<frmClientes>();
+            picker.txtBuscar.Text = cliente.CodCliente;
+            await UI.Esperar(() => picker.dgvClientes.Rows.Count == 1);
+            picker.btnSeleccionar.PerformClick();
             var form = await UI.Formulario<T>();
             await UI.Terminar();
             return form;
@@ -122,7 +126,7 @@ namespace Lanrevan.Tests
                 await Sesion.Iniciar();
                 string cod = "M" + Unico();
                 var cliente = await NuevoCliente(cod);
-                var frm = await AbrirConCliente(() => new frmNvoCliente(cliente));
+                var frm = await AbrirConCliente<frmNvoCliente>("modificarClienteToolStripMenuItem", cliente);
                 Assert.Equal("Modificar Cliente", frm.Text);
                 Assert.True(frm.txtCodCliente.ReadOnly);
                 Assert.Equal("Cliente " + cod, frm.txtDescCliente.Text);
@@ -194,6 +198,44 @@ namespace Lanrevan.Tests
         }
 
         [Fact]
+        public void J21_J22_VentaMayoristaPorCategoriaYSaldoEnCtaCte()
+        {
+            UI.Ejecutar(async () =>
+            {
+                string suf = Unico(), tipo = "Mayorista " + suf;
+                await ApiDB.InsertAsync("TipoClientes", new TipoClientes { Descripcion = tipo, Categorias = "X" + suf });
+                var mayorista = await NuevoCliente("MA" + suf, tipo);
+                var x = await VentasTests.NuevoProducto(100, 10, categoria: "X" + suf);
+                var otro = await VentasTests.NuevoProducto(200, 10);
+                var frm = await VentasTests.AbrirVenta();
+
+                // The client's type: its categories at the wholesale price, the others at the public one.
+                await VentasTests.ElegirCliente(frm, mayorista);
+                Assert.True(frm.rbMayorista.Checked);
+                await VentasTests.Escanear(frm, x);
+                await VentasTests.Escanear(frm, otro);
+                Assert.Equal(new[] { "80 Mayorista", "200 Publico" }, frm.lstItemsVenta.Select(l => l.ImpOrig + " " + l.TipoVenta));
+
+                // Sold on account: Cta Cte Cliente shows the balance the sale screen shows.
+                await VentasTests.AbrirPago(frm);
+                frm.btnCuentaCorriente.PerformClick();
+                frm.btnIngresarCtaCte.PerformClick();
+                await VentasTests.Pulsar(frm.btnPagar);
+                await VentasTests.ElegirCliente(frm, mayorista);
+                Assert.Equal("Saldo: $ -280,00", frm.lblSaldo.Text);
+                var ctaCte = await AbrirConCliente<frmClientesCtaCte>("ctaCteClienteToolStripMenuItem", mayorista);
+                Assert.Equal(frm.lblSaldo.Text, ctaCte.lblSaldo.Text);
+                ctaCte.btnSalir.PerformClick();
+
+                // A general-public client: public prices.
+                await VentasTests.ElegirCliente(frm, await NuevoCliente("PG" + suf));
+                await VentasTests.Escanear(frm, x);
+                Assert.Equal("100 Publico", frm.lstItemsVenta.Select(l => l.ImpOrig + " " + l.TipoVenta).Single());
+                frm.Close();
+            });
+        }
+
+        [Fact]
         public void J22_CtaCteMuestraSaldoYRegistraPagoEnCaja()
         {
             UI.Ejecutar(async () =>
@@ -206,7 +248,7 @@ namespace Lanrevan.Tests
                 cliente.Saldo = -1500;
                 await ApiDB.UpdateAsync("Clientes", "IdClientes", cliente);
 
-                var frm = await AbrirConCliente(() => new frmClientesCtaCte(cliente));
+                var frm = await AbrirConCliente<frmClientesCtaCte>("ctaCteClienteToolStripMenuItem", cliente);
                 Assert.Equal("Saldo: $ -1.500,00", frm.lblSaldo.Text);
                 Assert.Equal(1, frm.dgvCtaCte.Rows.Count);
 
@@ -256,7 +298,7 @@ namespace Lanrevan.Tests
                     await ApiDB.InsertAsync("ItemVentas", new ItemVentas { IdVenta = ids[i], Fecha = DateTime.Now.Date, IdProducto = "0001", Descripcion = "Producto " + i, Cantidad = i + 1, Precio = 300, PrecioVenta = 300, Total = 300 * (i + 1), TipoVenta = "Publico", Cliente = cod, Proveedor = "", Usuario = "admin" });
                 }
 
-                var frm = await AbrirConCliente(() => new frmClientesCompras(cliente));
+                var frm = await AbrirConCliente<frmClientesCompras>("comprasClienteToolStripMenuItem", cliente);
                 var ventas = (System.Collections.Generic.List<Ventas>)frm.dgvVentas.DataSource;
                 Assert.Equal(new[] { ids[1], ids[0] }, ventas.Select(v => v.IdVenta));
                 Assert.Equal("Producto 1", ((System.Collections.Generic.List<ItemVentas>)frm.dgvItemVentas.DataSource).Single().Descripcion);
