@@ -274,7 +274,7 @@ namespace Lanrevan.Tests
             UI.Ejecutar(async () =>
             {
                 string codigo = Codigo("P"), nombre = "Promo " + codigo;
-                await Alta(codigo);
+                var p = await Alta(codigo, stock: 10);
                 var frm = await Abrir<frmPromociones>("promocionesToolStripMenuItem");
                 await UI.Esperar(() => frm.cbActiva.Text == "SI");
                 frm.txtNombre.Text = nombre;
@@ -299,6 +299,23 @@ namespace Lanrevan.Tests
                 Assert.Contains(nombre, vigentes.Select(x => x.NombrePromocion));
                 var item = (await ApiDB.QueryAsync<ProductosPromociones>("Select * from \"ProductosPromociones\" where \"NombrePromocion\" = @nombre", new { nombre })).Single();
                 Assert.Equal((codigo, 15.0, "SI", 3.0), (item.IdProducto, item.PorcentajeDescuento, item.ControlaCantidad, item.Cantidad));
+
+                // Sold in Nueva Venta: 15 % off within the quota, which the payment uses up; past what is left, no discount.
+                var venta = await VentasTests.AbrirVenta();
+                await VentasTests.Escanear(venta, p);
+                await VentasTests.Escanear(venta, p);
+                Assert.Equal((2.0, 15.0, 170.0), (VentasTests.Linea(venta, p).Cantidad, VentasTests.Linea(venta, p).Descuento, VentasTests.Linea(venta, p).ImpTotal));
+                await VentasTests.AbrirPago(venta);
+                await VentasTests.Pulsar(venta.btnPagar);
+                Assert.Equal(1.0, (await ApiDB.QueryFirstOrDefaultAsync<ProductosPromociones>("Select * from \"ProductosPromociones\" where \"IdProductosPromociones\" = @Id", new { Id = item.IdProductosPromociones })).Cantidad);
+                var vendido = (await ApiDB.QueryAsync<ItemPromociones>("Select * from \"ItemPromociones\" where \"NombrePromocion\" = @nombre", new { nombre })).Single();
+                Assert.Equal((codigo, 2.0, 15.0, 170.0), (vendido.IdProducto, vendido.Cantidad, vendido.Descuento, vendido.Total));
+                await VentasTests.Escanear(venta, p);
+                Assert.Equal(15.0, VentasTests.Linea(venta, p).Descuento);
+                await VentasTests.Escanear(venta, p);
+                Assert.Equal(0.0, VentasTests.Linea(venta, p).Descuento);
+                Assert.Equal("Atención: El producto " + p.Descripcion + " supera la cantidad de promoción aplicable", UI.Mensajes.Last());
+                venta.Close();
             });
         }
 

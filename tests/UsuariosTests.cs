@@ -24,6 +24,23 @@ namespace Lanrevan.Tests
             Assert.Equal(Denegado, UI.Mensajes.Last());
         }
 
+        /// <summary>
+        /// Nueva Venta for the user logged in: never the cost list nor a price change (clicking a line's price
+        /// opens no input box); the wholesale list and the current account as the profile says.
+        /// </summary>
+        private static async Task NuevaVenta(bool mayoristaYCuenta)
+        {
+            var p = await VentasTests.NuevoProducto(100, 5);
+            var frm = await VentasTests.AbrirVenta(false);
+            Assert.Equal((false, mayoristaYCuenta, mayoristaYCuenta), (frm.rbCosto.Enabled, frm.rbMayorista.Enabled, frm.btnCuentaCorriente.Enabled));
+            await VentasTests.Escanear(frm, p);
+            UI.Entradas.Enqueue("1");
+            await VentasTests.Clic(frm.DataGridView1, 0, 3);
+            Assert.Equal((1, 100.0), (UI.Entradas.Count, VentasTests.Linea(frm, p).ImpOrig));
+            UI.Entradas.Clear();
+            frm.Close();
+        }
+
         [Fact]
         public void J45_J42_PerfilRestringidoYNuevoUsuarioVenLasDenegaciones()
         {
@@ -45,6 +62,9 @@ namespace Lanrevan.Tests
                 fila.Cells["ListaMayorista"].Value = true;
                 perfiles.btnGuardar.PerformClick();
                 await UI.Esperar(() => perfiles.btnGuardar.Enabled);
+                perfiles.txtPerfil.Text = perfil + "n";
+                perfiles.btnNuevo.PerformClick();
+                await UI.Esperar(() => perfiles.txtPerfil.Text == "");
                 perfiles.btnCerrar.PerformClick();
                 var guardado = await ApiDB.QueryFirstOrDefaultAsync<Perfiles>("Select * from \"Perfiles\" where \"Perfil\" = @Perfil", new { Perfil = perfil });
                 Assert.Equal(new[] { "NO", "NO", "NO", "NO", "NO", "SI", "NO", "NO", "SI" }, typeof(Perfiles).GetProperties().Skip(2).Select(p => (string)p.GetValue(guardado)));
@@ -66,11 +86,12 @@ namespace Lanrevan.Tests
                 await Denegar("administrarUsuariosToolStripMenuItem");
                 await Denegar("configurarPerfilesToolStripMenuItem");
                 await Denegar("modificarProductoToolStripMenuItem");
-                // What frmVentas_Load reads to disable the price lists, price change and current account.
-                Assert.True(Funciones.ConsultarPerfilUsuario("ListaMayorista"));
-                Assert.True(Funciones.ConsultarPerfilUsuario("CuentaCorriente"));
-                Assert.False(Funciones.ConsultarPerfilUsuario("ListaCosto"));
-                Assert.False(Funciones.ConsultarPerfilUsuario("ModificarPrecio"));
+                await NuevaVenta(true);
+
+                // A profile with every permission off.
+                await ApiDB.InsertAsync("Usuarios", new Usuarios { Usuario = usuario + "n", Password = "clave1", Perfil = perfil + "n" });
+                Assert.NotNull(await Sesion.Ingresar(usuario + "n", "clave1"));
+                await NuevaVenta(false);
                 await Sesion.Ingresar();
             });
         }
