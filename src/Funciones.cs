@@ -137,16 +137,17 @@ namespace Lanrevan
         }
 
         /// <summary>
-        /// The grid's visible columns in display order and its rows, headers first.
+        /// The grid's visible columns in display order and its rows, headers first: the values as
+        /// the grid shows them, or the stored ones.
         /// </summary>
-        private static List<List<object>> FilasVisibles(DataGridView dgv)
+        private static List<List<object>> FilasVisibles(DataGridView dgv, bool comoSeMuestran)
         {
             var columnas = dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
             var filas = new List<List<object>> { columnas.Select(c => (object)c.HeaderText).ToList() };
             foreach (DataGridViewRow row in dgv.Rows)
             {
                 if (!row.IsNewRow)
-                    filas.Add(columnas.Select(c => row.Cells[c.Index].Value).ToList());
+                    filas.Add(columnas.Select(c => comoSeMuestran ? row.Cells[c.Index].FormattedValue : row.Cells[c.Index].Value).ToList());
             }
             return filas;
         }
@@ -156,7 +157,7 @@ namespace Lanrevan
         /// </summary>
         public static void CopiarDataGridViewAlPortapapeles(DataGridView dgv)
         {
-            string texto = string.Join("\r\n", FilasVisibles(dgv).Select(f => string.Join("\t", f.Select(v => Convert.ToString(v)))));
+            string texto = string.Join("\r\n", FilasVisibles(dgv, true).Select(f => string.Join("\t", f.Select(v => Convert.ToString(v)))));
             if (texto != "")
                 Clipboard.SetText(texto);
         }
@@ -170,7 +171,7 @@ namespace Lanrevan
             Directory.CreateDirectory(carpeta);
             string ruta = carpeta + nombre + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".xlsx";
             SLDocument doc = new SLDocument();
-            var filas = FilasVisibles(dgv);
+            var filas = FilasVisibles(dgv, false);
             for (int f = 0; f < filas.Count; f++)
             {
                 for (int c = 0; c < filas[f].Count; c++)

@@ -223,7 +223,7 @@ namespace Lanrevan.Tests
                 frm.btnCopiar.PerformClick();
                 var lineas = Clipboard.GetText().Split(new[] { "\r\n" }, StringSplitOptions.None);
                 Assert.StartsWith("Fecha\tHora\tCliente\tSubTotal", lineas[0]);
-                Assert.Equal(new[] { c1.CodCliente, "180", "-0,4", "180", "PREPARADO", c1.DescCliente }, lineas[1].Split('\t').Skip(2).Where((v, i) => new[] { 0, 1, 6, 7, 8, 9 }.Contains(i)));
+                Assert.Equal(new[] { c1.CodCliente, 180.0.ToString("c"), (-0.4).ToString("c"), 180.0.ToString("c"), "PREPARADO", c1.DescCliente }, lineas[1].Split('\t').Skip(2).Where((v, i) => new[] { 0, 1, 6, 7, 8, 9 }.Contains(i)));
                 var inicio = DateTime.Now.AddSeconds(-1);
                 frm.btnExportar.PerformClick();
                 var xlsx = new DirectoryInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Exportaciones")).GetFiles("Preventas_*.xlsx").Single(f => f.LastWriteTime >= inicio).FullName;
