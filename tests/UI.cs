@@ -107,11 +107,12 @@ namespace Lanrevan.Tests
         }
 
         /// <summary>
-        /// Waits until every async void handler started so far has finished.
+        /// Waits until every async void handler started so far has finished (the test's own body,
+        /// run by Ejecutar as one of them, is the one left).
         /// </summary>
         public static Task Terminar(int segundos = 60)
         {
-            return Esperar(() => contexto.Pendientes == 0, segundos);
+            return Esperar(() => contexto.Pendientes <= 1, segundos);
         }
 
         /// <summary>
