@@ -137,7 +137,7 @@ namespace Lanrevan.Tests
             await ApiDB.UpdateAsync("\"Numeradores\"", "\"IdNumeradores\"", numeradores);
             long id = numeradores.IdVenta;
             await ApiDB.InsertAsync("Ventas", new Ventas { IdVenta = id, Fecha = DateTime.Now, Hora = "10:00:00", SubTotal = 100, Total = 100, Moneda = "PES", TipoFactura = "Manual", Observaciones = marca, TipoVenta = "Contado", Cliente = "0", Usuario = "admin" });
-            await ApiDB.InsertAsync("CompAfip", new CompAfip { IdVenta = id, Fecha = DateTime.Now, Total = 100, ApellidoyNombre = marca });
+            await ApiDB.InsertAsync("CompAfip", new CompAfip { IdVenta = id, Fecha = DateTime.Now, TipoComp = "6", PuntoVta = "1", NumeroComp = id.ToString(), Total = 100, ApellidoyNombre = marca });
             await ApiDB.InsertAsync("ItemVentas", new ItemVentas { IdVenta = id, Fecha = DateTime.Now, IdProducto = "0001", Descripcion = marca, Cantidad = 1, Precio = 100, PrecioVenta = 100, Total = 100 });
             await ApiDB.InsertAsync("PagoVentas", new PagoVentas { IdVenta = id, Fecha = DateTime.Now, Tipo = "Efectivo", Importe = 100, Cuotas = "1" });
             await ApiDB.InsertAsync("CajaDetalle", new CajaDetalle { IdVenta = id, Fecha = DateTime.Now, Hora = "10:00:00", Descripcion = marca, TipoCaja = "Efectivo", Ingreso = 100, Usuario = "admin" });
