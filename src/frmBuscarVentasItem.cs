@@ -86,8 +86,7 @@ namespace Lanrevan
 
         private async void btnReImprimir_Click(object sender, EventArgs e)
         {
-            if (itemVenta != null)
-                await Funciones.ReImprimir(lstItems, itemVenta, itemCliente, itemCompAfip);
+            await Funciones.ReImprimir(lstItems, itemVenta, itemCliente, itemCompAfip);
         }
 
         /// <summary>

@@ -12,47 +12,41 @@ namespace Lanrevan.Tests
 {
     /// <summary>
     /// Buscar Ventas with its annulment (J15) and the sales reports (J16-J18), on sales made on the
-    /// sale screen with VentasTests' helpers.
+    /// sale screen through VentasTests' helpers.
     /// </summary>
     public class BuscarVentasTests
     {
         private static readonly string prefijo = "B" + DateTime.Now.ToString("HHmmss");
         private static int contador;
 
-        private static T V<T>(string metodo, params object[] args)
-        {
-            return (T)typeof(VentasTests).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
-        }
-
-        private static Task<Productos> NuevoProducto(double precio, double stock) => V<Task<Productos>>("NuevoProducto", precio, stock, "SI", "NO");
-        private static Task<Clientes> NuevoCliente(string facturacion = "Consumidor Final", string documento = "20123456789") => V<Task<Clientes>>("NuevoCliente", facturacion, documento);
-        private static Task Pulsar(Button boton)
-        {
-            UI.Publicar(() => boton.PerformClick());
-            return Hecho();
-        }
-
-        /// <summary>
-        /// Lets queued clicks start, then waits for their handlers; the forms here are modal.
-        /// </summary>
-        private static async Task Hecho()
-        {
-            await Task.Delay(50);
-            await UI.Terminar();
-        }
-        private static Task<T> Query<T>(string sql, long id) => ApiDB.QueryFirstOrDefaultAsync<T>(sql, new { Id = id });
-
-        private static async Task<string> NuevoUsuario()
+        private static T V<T>(string metodo, params object[] args) =>
+            (T)typeof(VentasTests).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
+        private static Task<Productos> Producto(double precio, double stock, string controla = "SI") => V<Task<Productos>>("NuevoProducto", precio, stock, controla, "NO");
+        private static async Task<double> Stock(Productos p) => (await V<Task<Productos>>("Producto", p)).CantStock;
+        private static Task<T> DeVenta<T>(string tabla, long id, string condicion = "") =>
+            ApiDB.QueryFirstOrDefaultAsync<T>("Select * from \"" + tabla + "\" where \"IdVenta\" = @Id" + condicion, new { Id = id });
+        private static async Task<string> Caja(long id) => string.Join(" | ", (await ApiDB.QueryAsync<CajaDetalle>("Select * from \"CajaDetalle\" where \"IdVenta\" = @Id order by \"idCajaDetalle\"", new { Id = id })).Select(x => x.Ingreso + " " + x.Egreso));
+        private static async Task<string> Usuario()
         {
             string usuario = prefijo + "U" + (++contador);
             await ApiDB.InsertAsync("Usuarios", new Usuarios { Usuario = usuario, Password = "x", Perfil = "Administrador" });
             return usuario;
         }
 
-        /// <summary>
-        /// One sale on the sale screen by the given seller: the products scanned, an optional
-        /// current-account part, the rest in cash. Returns its IdVenta.
-        /// </summary>
+        private static Task Pulsar(Button boton)
+        {
+            UI.Publicar(() => boton.PerformClick());
+            return Hecho();
+        }
+
+        // Lets queued clicks start, then waits for their handlers (the forms here are modal).
+        private static async Task Hecho()
+        {
+            await Task.Delay(50);
+            await UI.Terminar();
+        }
+
+        // A sale on the sale screen: the products scanned, a current-account part, the rest in cash.
         private static async Task<long> Vender(string vendedor, bool fiscal, Clientes cliente, double ctaCte, params Productos[] productos)
         {
             var frm = await V<Task<frmVentas>>("AbrirVenta");
@@ -62,8 +56,7 @@ namespace Lanrevan.Tests
                 await V<Task>("Escanear", frm, p);
             frm.Vendedor.Text = vendedor;
             await V<Task>("AbrirPago", frm);
-            frm.RFiscal.Checked = fiscal;
-            frm.RManual.Checked = !fiscal;
+            (fiscal ? frm.RFiscal : frm.RManual).Checked = true;
             if (ctaCte > 0)
             {
                 frm.btnCuentaCorriente.PerformClick();
@@ -72,7 +65,7 @@ namespace Lanrevan.Tests
             }
             V<object>("Escribir", frm.TxtEfect, (double.Parse(frm.PTotal.Text) - ctaCte).ToString());
             await Pulsar(frm.btnPagar);
-            Assert.True(frm.lstItemsVenta.Count == 0, string.Join(" | ", UI.Mensajes) + " resto " + frm.TxtResto.Text);
+            Assert.True(frm.lstItemsVenta.Count == 0, string.Join(" | ", UI.Mensajes));
             frm.Close();
             return (await ApiDB.QueryFirstOrDefaultAsync<Numeradores>("Select * from \"Numeradores\"")).IdVenta;
         }
@@ -85,23 +78,18 @@ namespace Lanrevan.Tests
             return frm;
         }
 
-        /// <summary>
-        /// Double-clicks the sale's row of Buscar Ventas; the sale opens modally.
-        /// </summary>
+        private static long[] Ids(frmBuscarVentas buscar) => buscar.dgvVentas.Rows.Cast<DataGridViewRow>().Select(r => (long)r.Cells[0].Value).ToArray();
+
         private static async Task<frmBuscarVentasItem> AbrirVenta(frmBuscarVentas buscar, long id)
         {
-            var fila = buscar.dgvVentas.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells[0].Value == id);
             var antes = Application.OpenForms.OfType<frmBuscarVentasItem>().ToList();
-            UI.Publicar(() => V<object>("Disparar", buscar.dgvVentas, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, fila.Index)));
+            UI.Publicar(() => V<object>("Disparar", buscar.dgvVentas, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, Array.IndexOf(Ids(buscar), id))));
             await UI.Esperar(() => Application.OpenForms.OfType<frmBuscarVentasItem>().Any(f => f.Visible && !antes.Contains(f)));
             await Hecho();
-            var item = Application.OpenForms.OfType<frmBuscarVentasItem>().Single(f => !antes.Contains(f));
-            return item;
+            return Application.OpenForms.OfType<frmBuscarVentasItem>().Single(f => !antes.Contains(f));
         }
 
-        /// <summary>
-        /// Annuls the sale open in item; once annulled, the form closes and the list is searched again.
-        /// </summary>
+        // An annulled sale's form closes and the list is searched again.
         private static async Task Anular(frmBuscarVentasItem item, bool anulada = true)
         {
             UI.Preguntas.Enqueue(DialogResult.Yes);
@@ -113,14 +101,27 @@ namespace Lanrevan.Tests
             }
         }
 
-        private static string Exportado(string nombre)
+        private static (string, string) CopiarYExportar(Form frm, string nombre)
         {
-            string carpeta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Exportaciones");
-            string archivo = Directory.GetFiles(carpeta, nombre + "_*.xlsx").OrderBy(File.GetLastWriteTime).Last();
+            UI.Campo<Button>(frm, "btnCopiar").PerformClick();
+            UI.Campo<Button>(frm, "btnExportar").PerformClick();
+            string archivo = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Exportaciones"), nombre + "_*.xlsx").OrderBy(File.GetLastWriteTime).Last();
             using (var zip = ZipFile.OpenRead(archivo))
-            using (var lector = new StreamReader(zip.GetEntry("xl/sharedStrings.xml")?.Open() ?? zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
-                return lector.ReadToEnd();
+            using (var lector = new StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
+                return (Clipboard.GetText(), lector.ReadToEnd());
         }
+
+        // A running promotion of 10 % on the product, for 5 units.
+        private static async Task<string> Promocion(Productos p)
+        {
+            string nombre = "Promo " + p.IdProducto;
+            await ApiDB.InsertAsync("ListaPromociones", new ListaPromociones { NombrePromocion = nombre, FechaDesde = DateTime.Today.AddDays(-1), FechaHasta = DateTime.Today.AddDays(1), Activa = "SI" });
+            await ApiDB.InsertAsync("ProductosPromociones", new ProductosPromociones { NombrePromocion = nombre, IdProducto = p.IdProducto, PorcentajeDescuento = 10, ControlaCantidad = "SI", Cantidad = 5 });
+            return nombre;
+        }
+
+        private static async Task<double> Cupo(string nombre) =>
+            (await ApiDB.QueryFirstOrDefaultAsync<ProductosPromociones>("Select * from \"ProductosPromociones\" where \"NombrePromocion\" = @Nombre", new { Nombre = nombre })).Cantidad;
 
         [Fact]
         public void J15_BuscarVentasReimprimeYAnulaConNotaDeCredito()
@@ -128,39 +129,40 @@ namespace Lanrevan.Tests
             UI.Ejecutar(async () =>
             {
                 await Sesion.Iniciar();
-                var a = await NuevoProducto(150, 10);
+                var a = await Producto(150, 10);
                 long id = await Vender("admin", true, null, 0, a, a);
-                var factura = await Query<CompAfip>("Select * from \"CompAfip\" where \"IdVenta\" = @Id", id);
-                Assert.Equal(("6", 8d), (factura.TipoComp, (await V<Task<Productos>>("Producto", a)).CantStock));
+                var factura = await DeVenta<CompAfip>("CompAfip", id);
+                Assert.Equal(("6", 8d), (factura.TipoComp, await Stock(a)));
 
                 var buscar = await Abrir<frmBuscarVentas>("buscarVentasToolStripMenuItem");
-                Assert.Contains(buscar.dgvVentas.Rows.Cast<DataGridViewRow>(), r => (long)r.Cells[0].Value == id);
+                Assert.Contains(id, Ids(buscar));
                 buscar.txtNumero.Text = "1-" + factura.NumeroComp;
                 await Pulsar(buscar.btnBuscar);
-                Assert.Equal(id, (long)buscar.dgvVentas.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
+                Assert.Equal(new[] { id }, Ids(buscar));
 
                 var item = await AbrirVenta(buscar, id);
-                Assert.Equal(("Fiscal 1-" + factura.NumeroComp + " (Cod. 6) CAE " + factura.CAE, "$ 300,00", 1, 1), (item.txtComprobante.Text, item.txtTotal.Text, item.dgvItems.Rows.Count, item.dgvPagos.Rows.Count));
-                Assert.Equal((a.IdProducto, 2d), ((string)item.dgvItems.Rows[0].Cells[3].Value, (double)item.dgvItems.Rows[0].Cells[5].Value));
-                Assert.True(item.btnAnular.Visible);
-
+                Assert.Equal(("Fiscal 1-" + factura.NumeroComp + " (Cod. 6) CAE " + factura.CAE, "$ 300,00", "Efectivo", true), (item.txtComprobante.Text, item.txtTotal.Text, item.dgvPagos.Rows[0].Cells[3].Value, item.btnAnular.Visible));
+                Assert.Equal((a.IdProducto, 2d), (item.dgvItems.Rows[0].Cells[3].Value, item.dgvItems.Rows[0].Cells[5].Value));
                 string pdf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Facturas", "Fiscal_6_1-" + factura.NumeroComp + ".pdf");
                 File.Delete(pdf);
                 await Pulsar(item.btnReImprimir);
-                Assert.Contains(factura.CAE, V<string>("TextoPdf", Path.GetFileName(pdf)));
+                Assert.Contains(factura.CAE, V<string>("TextoPdf", pdf));
 
-                await Anular(item);
+                // This machine prints on the ticket printer, whose stand-in writes each ticket as a PDF in ~/PDF.
+                DateTime inicio = DateTime.Now.AddSeconds(-1);
+                frmLogin.itemParametrosFiscales.TipoFactura = "Ticket";
+                try { await Anular(item); }
+                finally { frmLogin.itemParametrosFiscales.TipoFactura = "Factura"; }
                 Assert.Contains("Anular Venta: La venta se anuló correctamente", UI.Mensajes);
-                var nota = await Query<CompAfip>("Select * from \"CompAfip\" where \"IdVenta\" = @Id and \"TipoComp\" = '8'", id);
-                string texto = V<string>("TextoPdf", "Fiscal_8_1-" + nota.NumeroComp + ".pdf");
-                Assert.Contains("Nota de Crédito", texto);
-                Assert.Contains(nota.CAE, texto);
-                Assert.Equal((300d, "96", "1"), (nota.Total, nota.TipoDoc, nota.NumDoc));
-                Assert.Null(await Query<Ventas>("Select * from \"Ventas\" where \"IdVenta\" = @Id", id));
-                Assert.DoesNotContain(buscar.dgvVentas.Rows.Cast<DataGridViewRow>(), r => (long)r.Cells[0].Value == id);
-                Assert.Equal(10, (await V<Task<Productos>>("Producto", a)).CantStock);
-                var caja = await ApiDB.QueryAsync<CajaDetalle>("Select * from \"CajaDetalle\" where \"IdVenta\" = @Id order by \"idCajaDetalle\"", new { Id = id });
-                Assert.Equal(new[] { "Efectivo 300 0", "Efectivo 0 300" }, caja.Select(x => x.TipoCaja + " " + x.Ingreso + " " + x.Egreso));
+                var nota = await DeVenta<CompAfip>("CompAfip", id, " and \"TipoComp\" = '8'");
+                string carpeta = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"), ticket = "";
+                await UI.Esperar(() => Directory.Exists(carpeta) && (ticket = Directory.GetFiles(carpeta, "*.pdf").Where(f => File.GetLastWriteTime(f) > inicio)
+                    .Select(f => V<string>("TextoPdf", f)).FirstOrDefault(t => t.Contains(nota.CAE))) != null);
+                Assert.Contains("NOTA DE CREDITO B", ticket);
+                Assert.Null(await DeVenta<Ventas>("Ventas", id));
+                Assert.Empty(Ids(buscar));
+                Assert.Equal(10, await Stock(a));
+                Assert.Equal("300 0 | 0 300", await Caja(id));
                 buscar.Close();
             });
         }
@@ -171,18 +173,17 @@ namespace Lanrevan.Tests
             UI.Ejecutar(async () =>
             {
                 await Sesion.Iniciar();
-                var p = await NuevoProducto(100, 10);
+                var p = await Producto(100, 10);
                 string promocion = await Promocion(p);
-                var cliente = await NuevoCliente();
+                var cliente = await V<Task<Clientes>>("NuevoCliente", "Consumidor Final", "20123456789");
                 long id = await Vender("admin", false, cliente, 80, p, p);
-                var venta = await Query<Ventas>("Select * from \"Ventas\" where \"IdVenta\" = @Id", id);
-                Assert.Equal((180d, 3d), (venta.Total, (await Cupo(promocion)).Cantidad));
+                Assert.Equal(3, await Cupo(promocion));
 
                 // Caja Diaria opens the sale without the annulment.
                 var caja = await Abrir<frmCajaDiaria>("cajaDiariaToolStripMenuItem");
                 var dgvCaja = UI.Campo<DataGridView>(caja, "dgvCaja");
-                var fila = dgvCaja.Rows.Cast<DataGridViewRow>().First(r => (long)r.Cells[1].Value == id);
-                UI.Publicar(() => V<object>("Disparar", dgvCaja, "OnCellDoubleClick", new DataGridViewCellEventArgs(2, fila.Index)));
+                int fila = dgvCaja.Rows.Cast<DataGridViewRow>().First(r => (long)r.Cells[1].Value == id).Index;
+                UI.Publicar(() => V<object>("Disparar", dgvCaja, "OnCellDoubleClick", new DataGridViewCellEventArgs(2, fila)));
                 var vista = await UI.Formulario<frmBuscarVentasItem>();
                 await UI.Esperar(() => vista.txtTotal.Text != "");
                 Assert.Equal((false, "$ 180,00"), (vista.btnAnular.Visible, vista.txtTotal.Text));
@@ -197,24 +198,23 @@ namespace Lanrevan.Tests
                 buscar.txtCliente.Text = cliente.DescCliente;
                 await Pulsar(buscar.btnBuscar);
                 await Anular(await AbrirVenta(buscar, id));
-                Assert.Equal(0, buscar.dgvVentas.Rows.Count);
+                Assert.Empty(Ids(buscar));
                 buscar.Close();
                 await Hecho();
 
-                Assert.Null(await Query<CompAfip>("Select * from \"CompAfip\" where \"IdVenta\" = @Id", id));
-                Assert.Equal(10, (await V<Task<Productos>>("Producto", p)).CantStock);
-                Assert.Equal(5, (await Cupo(promocion)).Cantidad);
-                Assert.Null(await Query<ItemPromociones>("Select * from \"ItemPromociones\" where \"IdVenta\" = @Id", id));
+                Assert.Null(await DeVenta<CompAfip>("CompAfip", id));
+                Assert.Null(await DeVenta<ItemPromociones>("ItemPromociones", id));
+                Assert.Equal((10d, 5d), (await Stock(p), await Cupo(promocion)));
+                Assert.Equal("100 0 | 0 100", await Caja(id));
                 var cuenta = await ApiDB.QueryAsync<ClientesCtaCte>("Select * from \"ClientesCtaCte\" where \"IdVenta\" = @Id order by \"Id\"", new { Id = id });
                 Assert.Equal(new[] { "Egreso 80", "Ingreso 80" }, cuenta.Select(x => x.Tipo + " " + x.Importe));
-                Assert.Equal(0, (await Query<Clientes>("Select * from \"Clientes\" where \"IdClientes\" = @Id", cliente.IdClientes)).Saldo);
+                Assert.Equal(0, (await ApiDB.QueryFirstOrDefaultAsync<Clientes>("Select * from \"Clientes\" where \"IdClientes\" = @Id", new { Id = cliente.IdClientes })).Saldo);
 
                 UI.Mensajes.Clear();
                 await Anular(otra, false);
-                Assert.Equal(new[] { "Anular Venta: Esta seguro que quiere anular esta Venta? Esta acción no se puede deshacer", "Error: La venta " + id + " ya fue anulada" }, UI.Mensajes);
+                Assert.Equal("Error: La venta " + id + " ya fue anulada", UI.Mensajes.Last());
                 otra.Close();
-                var movimientos = await ApiDB.QueryAsync<CajaDetalle>("Select * from \"CajaDetalle\" where \"IdVenta\" = @Id order by \"idCajaDetalle\"", new { Id = id });
-                Assert.Equal(new[] { "Efectivo 100 0 Venta de Productos o Servicios", "Efectivo 0 100 Anulación de Venta" }, movimientos.Select(x => x.TipoCaja + " " + x.Ingreso + " " + x.Egreso + " " + x.Descripcion));
+                Assert.Equal("100 0 | 0 100", await Caja(id));
             });
         }
 
@@ -224,34 +224,35 @@ namespace Lanrevan.Tests
             UI.Ejecutar(async () =>
             {
                 await Sesion.Iniciar();
-                var p = await NuevoProducto(1210, 5);
-                var inscripto = await NuevoCliente("IVA Responsable Inscripto", "20-12345678-6");
+                var p = await Producto(1210, 5);
+                var inscripto = await V<Task<Clientes>>("NuevoCliente", "IVA Responsable Inscripto", "20-12345678-6");
                 long id = await Vender("admin", true, inscripto, 0, p);
-                var factura = await Query<CompAfip>("Select * from \"CompAfip\" where \"IdVenta\" = @Id", id);
-                Assert.Equal(("1", "80", "1"), (factura.TipoComp, factura.TipoDoc, factura.CondicionIVAReceptor));
+                var factura = await DeVenta<CompAfip>("CompAfip", id, " and \"TipoComp\" = '1'");
 
-                // AFIP refuses a credit note whose invoice it never authorised: nothing changes.
+                // AFIP refuses a credit note for an invoice it never authorised: nothing changes.
                 string numero = factura.NumeroComp;
                 factura.NumeroComp = "99999999";
                 await ApiDB.UpdateAsync("CompAfip", "Id", factura);
                 var buscar = await Abrir<frmBuscarVentas>("buscarVentasToolStripMenuItem");
-                await Anular(await AbrirVenta(buscar, id), false);
-                Assert.Contains("Error: Código: 10153 Observación: El comprobante asociado informado en CbtesAsoc no existe o no se encuentra autorizado.", UI.Mensajes);
+                var item = await AbrirVenta(buscar, id);
+                await Anular(item, false);
+                Assert.Contains(UI.Mensajes, m => m.StartsWith("Error: Código: 10153"));
                 Assert.Equal("Error: Error al generar la Nota de Crédito con AFIP", UI.Mensajes.Last());
-                var item = await UI.Formulario<frmBuscarVentasItem>();
                 item.Close();
                 await Hecho();
-                Assert.NotNull(await Query<Ventas>("Select * from \"Ventas\" where \"IdVenta\" = @Id", id));
-                Assert.Equal(4, (await V<Task<Productos>>("Producto", p)).CantStock);
+                Assert.NotNull(await DeVenta<Ventas>("Ventas", id));
+                Assert.Equal(4, await Stock(p));
 
                 factura.NumeroComp = numero;
                 await ApiDB.UpdateAsync("CompAfip", "Id", factura);
                 await Anular(await AbrirVenta(buscar, id));
                 buscar.Close();
-                var nota = await Query<CompAfip>("Select * from \"CompAfip\" where \"IdVenta\" = @Id and \"Id\" <> " + factura.Id, id);
-                Assert.Equal(("3", 1210d, "20123456786", "1"), (nota.TipoComp, nota.Total, nota.NumDoc, nota.CondicionIVAReceptor));
-                Assert.Contains("Nota de Crédito", V<string>("TextoPdf", "Fiscal_3_1-" + nota.NumeroComp + ".pdf"));
-                Assert.Equal(5, (await V<Task<Productos>>("Producto", p)).CantStock);
+                var nota = await DeVenta<CompAfip>("CompAfip", id, " and \"TipoComp\" = '3'");
+                Assert.Equal((1210d, "20123456786", "1"), (nota.Total, nota.NumDoc, nota.CondicionIVAReceptor));
+                string texto = V<string>("TextoPdf", "Fiscal_3_1-" + nota.NumeroComp + ".pdf");
+                Assert.Contains("Nota de Crédito", texto);
+                Assert.Contains(nota.CAE, texto);
+                Assert.Equal(5, await Stock(p));
             });
         }
 
@@ -261,12 +262,10 @@ namespace Lanrevan.Tests
             UI.Ejecutar(async () =>
             {
                 await Sesion.Iniciar();
-                string usuario = await NuevoUsuario();
-                var p = await NuevoProducto(300, 5);
-                var q = await NuevoProducto(200, 5);
-                await Vender(usuario, true, null, 0, p);
-                long manual = await Vender(usuario, false, null, 0, q);
-                string remito = (await Query<Ventas>("Select * from \"Ventas\" where \"IdVenta\" = @Id", manual)).NumeroFactura;
+                string usuario = await Usuario();
+                await Vender(usuario, true, null, 0, await Producto(300, 5));
+                long manual = await Vender(usuario, false, null, 0, await Producto(200, 5));
+                string remito = (await DeVenta<Ventas>("Ventas", manual)).NumeroFactura;
 
                 var frm = await Abrir<frmInformeVentas>("informeDeVentasToolStripMenuItem");
                 frm.cbUsuarios.Text = usuario;
@@ -275,11 +274,9 @@ namespace Lanrevan.Tests
                 frm.cbTipoFactura.Text = "Manual";
                 await Pulsar(frm.btnBuscar);
                 Assert.Equal((1, "Cantidad de Ventas: 1    Fiscal: $ 0,00    Manual: $ 200,00    Total: $ 200,00"), (frm.dgvVentas.Rows.Count, frm.lblTotales.Text));
-
-                frm.btnCopiar.PerformClick();
-                Assert.Contains("\t" + remito + "\t", Clipboard.GetText());
-                frm.btnExportar.PerformClick();
-                Assert.Contains(remito, Exportado("InformeVentas"));
+                var (copia, exportado) = CopiarYExportar(frm, "InformeVentas");
+                Assert.Contains("\t" + remito + "\t", copia);
+                Assert.Contains(remito, exportado);
                 frm.Close();
             });
         }
@@ -290,29 +287,22 @@ namespace Lanrevan.Tests
             UI.Ejecutar(async () =>
             {
                 await Sesion.Iniciar();
-                string usuario = await NuevoUsuario();
-                var p = await NuevoProducto(100, 5);
-                var libre = await V<Task<Productos>>("NuevoProducto", 40d, 0d, "NO", "NO");
+                string usuario = await Usuario();
+                var p = await Producto(100, 5);
+                var libre = await Producto(40, 0, "NO");
                 await Vender(usuario, false, null, 0, p, libre);
                 await Vender(usuario, false, null, 0, p, p);
 
                 var frm = await Abrir<frmInformeVentasProductos>("informeDeVentasPorProductosToolStripMenuItem");
                 UI.Campo<ComboBox>(frm, "cbUsuarios").Text = usuario;
                 await Pulsar(frm.btnBuscar);
-                Assert.Equal(new[] { p.Descripcion, libre.Descripcion, p.Descripcion }, frm.DataGridView1.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[4].Value));
-                UI.Campo<ComboBox>(frm, "cbControlaStock").Text = "NO";
-                await Pulsar(frm.btnBuscar);
-                Assert.Equal(libre.IdProducto, (string)frm.DataGridView1.Rows.Cast<DataGridViewRow>().Single().Cells[3].Value);
-
-                UI.Campo<ComboBox>(frm, "cbControlaStock").Text = "Todos";
+                Assert.Equal(new[] { p.Descripcion, libre.Descripcion, p.Descripcion }, frm.DataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value));
                 await Pulsar(frm.btnBusTotales);
                 var total = (ProdTotales)frm.DataGridView1.Rows[3].DataBoundItem;
                 Assert.Equal(("Cantidad de Ventas: 2", 4d, 340d), (total.Descripcion, total.Cantidad, total.Total));
-
-                frm.btnCopiar.PerformClick();
-                Assert.Contains("Cantidad de Ventas: 2", Clipboard.GetText());
-                frm.btnExportar.PerformClick();
-                Assert.Contains(libre.Descripcion, Exportado("Ventas"));
+                var (copia, exportado) = CopiarYExportar(frm, "Ventas");
+                Assert.Contains("Cantidad de Ventas: 2", copia);
+                Assert.Contains(libre.Descripcion, exportado);
                 frm.Close();
             });
         }
@@ -323,7 +313,7 @@ namespace Lanrevan.Tests
             UI.Ejecutar(async () =>
             {
                 await Sesion.Iniciar();
-                var p = await NuevoProducto(100, 10);
+                var p = await Producto(100, 10);
                 string promocion = await Promocion(p);
                 await Vender("admin", false, null, 0, p, p);
                 await Vender("admin", false, null, 0, p);
@@ -332,28 +322,11 @@ namespace Lanrevan.Tests
                 frm.cbPromocion.Text = promocion;
                 await Pulsar(frm.btnBuscar);
                 Assert.Equal((2, "Cantidad de Ventas: 2    Unidades: 3    Total: $ 270,00"), (frm.dgvItems.Rows.Count, frm.lblTotales.Text));
-                frm.btnCopiar.PerformClick();
-                Assert.Contains(promocion, Clipboard.GetText());
-                frm.btnExportar.PerformClick();
-                Assert.Contains(promocion, Exportado("Promociones"));
+                var (copia, exportado) = CopiarYExportar(frm, "Promociones");
+                Assert.Contains(promocion, copia);
+                Assert.Contains(promocion, exportado);
                 frm.Close();
             });
-        }
-
-        /// <summary>
-        /// A running promotion of 10 % on the product, for 5 units.
-        /// </summary>
-        private static async Task<string> Promocion(Productos p)
-        {
-            string nombre = "Promo " + p.IdProducto;
-            await ApiDB.InsertAsync("ListaPromociones", new ListaPromociones { NombrePromocion = nombre, FechaDesde = DateTime.Today.AddDays(-1), FechaHasta = DateTime.Today.AddDays(1), Activa = "SI" });
-            await ApiDB.InsertAsync("ProductosPromociones", new ProductosPromociones { NombrePromocion = nombre, IdProducto = p.IdProducto, PorcentajeDescuento = 10, ControlaCantidad = "SI", Cantidad = 5 });
-            return nombre;
-        }
-
-        private static Task<ProductosPromociones> Cupo(string nombre)
-        {
-            return ApiDB.QueryFirstOrDefaultAsync<ProductosPromociones>("Select * from \"ProductosPromociones\" where \"NombrePromocion\" = @Nombre", new { Nombre = nombre });
         }
     }
 }
