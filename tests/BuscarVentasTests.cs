@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Lanrevan.ModelsDB;
@@ -19,10 +18,8 @@ namespace Lanrevan.Tests
         private static readonly string prefijo = "B" + DateTime.Now.ToString("HHmmss");
         private static int contador;
 
-        private static T V<T>(string metodo, params object[] args) =>
-            (T)typeof(VentasTests).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
-        private static Task<Productos> Producto(double precio, double stock, string controla = "SI") => V<Task<Productos>>("NuevoProducto", precio, stock, controla, "NO");
-        private static async Task<double> Stock(Productos p) => (await V<Task<Productos>>("Producto", p)).CantStock;
+        private static Task<Productos> Producto(double precio, double stock, string controla = "SI") => VentasTests.NuevoProducto(precio, stock, controla);
+        private static async Task<double> Stock(Productos p) => (await VentasTests.Producto(p)).CantStock;
         private static Task<T> DeVenta<T>(string tabla, long id, string condicion = "") =>
             ApiDB.QueryFirstOrDefaultAsync<T>("Select * from \"" + tabla + "\" where \"IdVenta\" = @Id" + condicion, new { Id = id });
         private static async Task<string> Caja(long id) => string.Join(" | ", (await ApiDB.QueryAsync<CajaDetalle>("Select * from \"CajaDetalle\" where \"IdVenta\" = @Id order by \"idCajaDetalle\"", new { Id = id })).Select(x => x.Ingreso + " " + x.Egreso));
@@ -49,13 +46,13 @@ namespace Lanrevan.Tests
         // A sale on the sale screen: the products scanned, a current-account part, the rest in cash.
         private static async Task<long> Vender(string vendedor, bool fiscal, Clientes cliente, double ctaCte, params Productos[] productos)
         {
-            var frm = await V<Task<frmVentas>>("AbrirVenta");
+            var frm = await VentasTests.AbrirVenta();
             if (cliente != null)
-                await V<Task>("ElegirCliente", frm, cliente);
+                await VentasTests.ElegirCliente(frm, cliente);
             foreach (var p in productos)
-                await V<Task>("Escanear", frm, p);
+                await VentasTests.Escanear(frm, p);
             frm.Vendedor.Text = vendedor;
-            await V<Task>("AbrirPago", frm);
+            await VentasTests.AbrirPago(frm);
             (fiscal ? frm.RFiscal : frm.RManual).Checked = true;
             if (ctaCte > 0)
             {
@@ -63,7 +60,7 @@ namespace Lanrevan.Tests
                 frm.txtImporteCtaCte.Text = ctaCte.ToString();
                 frm.btnIngresarCtaCte.PerformClick();
             }
-            V<object>("Escribir", frm.TxtEfect, (double.Parse(frm.PTotal.Text) - ctaCte).ToString());
+            VentasTests.Escribir(frm.TxtEfect, (double.Parse(frm.PTotal.Text) - ctaCte).ToString());
             await Pulsar(frm.btnPagar);
             Assert.True(frm.lstItemsVenta.Count == 0, string.Join(" | ", UI.Mensajes));
             frm.Close();
@@ -83,7 +80,7 @@ namespace Lanrevan.Tests
         private static async Task<frmBuscarVentasItem> AbrirVenta(frmBuscarVentas buscar, long id)
         {
             var antes = Application.OpenForms.OfType<frmBuscarVentasItem>().ToList();
-            UI.Publicar(() => V<object>("Disparar", buscar.dgvVentas, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, Array.IndexOf(Ids(buscar), id))));
+            UI.Publicar(() => VentasTests.Disparar(buscar.dgvVentas, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, Array.IndexOf(Ids(buscar), id))));
             await UI.Esperar(() => Application.OpenForms.OfType<frmBuscarVentasItem>().Any(f => f.Visible && !antes.Contains(f)));
             await Hecho();
             return Application.OpenForms.OfType<frmBuscarVentasItem>().Single(f => !antes.Contains(f));
@@ -146,7 +143,7 @@ namespace Lanrevan.Tests
                 string pdf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Facturas", "Fiscal_6_1-" + factura.NumeroComp + ".pdf");
                 File.Delete(pdf);
                 await Pulsar(item.btnReImprimir);
-                Assert.Contains(factura.CAE, V<string>("TextoPdf", pdf));
+                Assert.Contains(factura.CAE, VentasTests.TextoPdf(pdf));
 
                 // This machine prints on the ticket printer, whose stand-in writes each ticket as a PDF in ~/PDF.
                 DateTime inicio = DateTime.Now.AddSeconds(-1);
@@ -157,7 +154,7 @@ namespace Lanrevan.Tests
                 var nota = await DeVenta<CompAfip>("CompAfip", id, " and \"TipoComp\" = '8'");
                 string carpeta = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"), ticket = "";
                 await UI.Esperar(() => Directory.Exists(carpeta) && (ticket = Directory.GetFiles(carpeta, "*.pdf").Where(f => File.GetLastWriteTime(f) > inicio)
-                    .Select(f => V<string>("TextoPdf", f)).FirstOrDefault(t => t.Contains(nota.CAE))) != null);
+                    .Select(f => VentasTests.TextoPdf(f)).FirstOrDefault(t => t.Contains(nota.CAE))) != null);
                 Assert.Contains("NOTA DE CREDITO B", ticket);
                 Assert.Null(await DeVenta<Ventas>("Ventas", id));
                 Assert.Empty(Ids(buscar));
@@ -175,7 +172,7 @@ namespace Lanrevan.Tests
                 await Sesion.Iniciar();
                 var p = await Producto(100, 10);
                 string promocion = await Promocion(p);
-                var cliente = await V<Task<Clientes>>("NuevoCliente", "Consumidor Final", "20123456789");
+                var cliente = await VentasTests.NuevoCliente("Consumidor Final", "20123456789");
                 long id = await Vender("admin", false, cliente, 80, p, p);
                 Assert.Equal(3, await Cupo(promocion));
 
@@ -183,7 +180,7 @@ namespace Lanrevan.Tests
                 var caja = await Abrir<frmCajaDiaria>("cajaDiariaToolStripMenuItem");
                 var dgvCaja = UI.Campo<DataGridView>(caja, "dgvCaja");
                 int fila = dgvCaja.Rows.Cast<DataGridViewRow>().First(r => (long)r.Cells[1].Value == id).Index;
-                UI.Publicar(() => V<object>("Disparar", dgvCaja, "OnCellDoubleClick", new DataGridViewCellEventArgs(2, fila)));
+                UI.Publicar(() => VentasTests.Disparar(dgvCaja, "OnCellDoubleClick", new DataGridViewCellEventArgs(2, fila)));
                 var vista = await UI.Formulario<frmBuscarVentasItem>();
                 await UI.Esperar(() => vista.txtTotal.Text != "");
                 Assert.Equal((false, "$ 180,00"), (vista.btnAnular.Visible, vista.txtTotal.Text));
@@ -225,7 +222,7 @@ namespace Lanrevan.Tests
             {
                 await Sesion.Iniciar();
                 var p = await Producto(1210, 5);
-                var inscripto = await V<Task<Clientes>>("NuevoCliente", "IVA Responsable Inscripto", "20-12345678-6");
+                var inscripto = await VentasTests.NuevoCliente("IVA Responsable Inscripto", "20-12345678-6");
                 long id = await Vender("admin", true, inscripto, 0, p);
                 var factura = await DeVenta<CompAfip>("CompAfip", id, " and \"TipoComp\" = '1'");
 
@@ -249,7 +246,7 @@ namespace Lanrevan.Tests
                 buscar.Close();
                 var nota = await DeVenta<CompAfip>("CompAfip", id, " and \"TipoComp\" = '3'");
                 Assert.Equal((1210d, "20123456786", "1"), (nota.Total, nota.NumDoc, nota.CondicionIVAReceptor));
-                string texto = V<string>("TextoPdf", "Fiscal_3_1-" + nota.NumeroComp + ".pdf");
+                string texto = VentasTests.TextoPdf("Fiscal_3_1-" + nota.NumeroComp + ".pdf");
                 Assert.Contains("Nota de Crédito", texto);
                 Assert.Contains(nota.CAE, texto);
                 Assert.Equal(5, await Stock(p));
