@@ -129,6 +129,14 @@ namespace Lanrevan
         }
 
         /// <summary>
+        /// The product whose code or bar code is the text given, or null.
+        /// </summary>
+        public static Task<Productos> BuscarProducto(string codigo)
+        {
+            return ApiDB.QueryFirstOrDefaultAsync<Productos>("Select * from \"Productos\" where \"IdProducto\" = @Codigo or \"CodigoBarras\" = @Codigo", new { Codigo = codigo.Trim() });
+        }
+
+        /// <summary>
         /// Doubles single quotes, so the text can go inside a quoted SQL literal.
         /// </summary>
         public static string QuitarComillaSimple(string texto)

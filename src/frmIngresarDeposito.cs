@@ -32,11 +32,25 @@ namespace Lanrevan
         }
 
         /// <summary>
-        /// The product with that code or bar code, or null.
+        /// Enter in the code box shows the product's description and moves on to the quantity.
         /// </summary>
-        internal static Task<Productos> BuscarProducto(string codigo)
+        internal static async Task MostrarProducto(KeyPressEventArgs e, TextBox txtCodigo, Label lblDescripcion, TextBox txtCantidad)
         {
-            return ApiDB.QueryFirstOrDefaultAsync<Productos>("Select * from \"Productos\" where \"IdProducto\" = @Codigo or \"CodigoBarras\" = @Codigo", new { Codigo = codigo.Trim() });
+            if (e.KeyChar == (char)Keys.Enter)
+            {
+                e.Handled = true;
+                try
+                {
+                    Productos itemProducto = await Funciones.BuscarProducto(txtCodigo.Text);
+                    lblDescripcion.Text = itemProducto?.Descripcion ?? "Producto inexistente";
+                    if (itemProducto != null)
+                        txtCantidad.Focus();
+                }
+                catch (Exception ex)
+                {
+                    new frmMessageBox("Error", "Error al buscar el producto: " + ex.Message, "Error").ShowDialog();
+                }
+            }
         }
 
         internal static MovimientosDepositos Movimiento(Productos itemProducto, double cantidad, string deposito, string tipo, string observaciones)
@@ -69,28 +83,14 @@ namespace Lanrevan
 
         private async void txtCodigo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)Keys.Enter)
-            {
-                e.Handled = true;
-                try
-                {
-                    Productos itemProducto = await BuscarProducto(txtCodigo.Text);
-                    lblDescripcion.Text = itemProducto?.Descripcion ?? "Producto inexistente";
-                    if (itemProducto != null)
-                        txtCantidad.Focus();
-                }
-                catch (Exception ex)
-                {
-                    new frmMessageBox("Error", "Error al buscar el producto: " + ex.Message, "Error").ShowDialog();
-                }
-            }
+            await MostrarProducto(e, txtCodigo, lblDescripcion, txtCantidad);
         }
 
         private async void btnGuardar_Click(object sender, EventArgs e)
         {
             try
             {
-                Productos itemProducto = await BuscarProducto(txtCodigo.Text);
+                Productos itemProducto = await Funciones.BuscarProducto(txtCodigo.Text);
                 if (itemProducto == null)
                 {
                     new frmMessageBox("Error", "El código de producto ingresado no existe", "Error").ShowDialog();

@@ -34,7 +34,7 @@ namespace Lanrevan
         {
             try
             {
-                itemProducto = await ApiDB.QueryFirstOrDefaultAsync<Productos>("Select * from \"Productos\" where \"IdProducto\" = @Codigo or \"CodigoBarras\" = @Codigo", new { Codigo = txtCodigo.Text.Trim() });
+                itemProducto = await Funciones.BuscarProducto(txtCodigo.Text);
                 if (itemProducto == null)
                 {
                     new frmBuscarProductos(txtCodigo.Text.Trim()).ShowDialog();

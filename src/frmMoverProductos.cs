@@ -31,28 +31,14 @@ namespace Lanrevan
 
         private async void txtCodigo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)Keys.Enter)
-            {
-                e.Handled = true;
-                try
-                {
-                    Productos itemProducto = await frmIngresarDeposito.BuscarProducto(txtCodigo.Text);
-                    lblDescripcion.Text = itemProducto?.Descripcion ?? "Producto inexistente";
-                    if (itemProducto != null)
-                        txtCantidad.Focus();
-                }
-                catch (Exception ex)
-                {
-                    new frmMessageBox("Error", "Error al buscar el producto: " + ex.Message, "Error").ShowDialog();
-                }
-            }
+            await frmIngresarDeposito.MostrarProducto(e, txtCodigo, lblDescripcion, txtCantidad);
         }
 
         private async void btnMover_Click(object sender, EventArgs e)
         {
             try
             {
-                Productos itemProducto = await frmIngresarDeposito.BuscarProducto(txtCodigo.Text);
+                Productos itemProducto = await Funciones.BuscarProducto(txtCodigo.Text);
                 if (itemProducto == null)
                 {
                     new frmMessageBox("Error", "El código de producto ingresado no existe", "Error").ShowDialog();

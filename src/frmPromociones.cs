@@ -136,7 +136,7 @@ namespace Lanrevan
                     new frmMessageBox("Error", "Debe guardar la promoción antes de agregarle productos", "Error").ShowDialog();
                     return;
                 }
-                Productos producto = await ApiDB.QueryFirstOrDefaultAsync<Productos>("Select * from \"Productos\" where \"IdProducto\" = @Codigo or \"CodigoBarras\" = @Codigo", new { Codigo = txtIdProducto.Text.Trim() });
+                Productos producto = await Funciones.BuscarProducto(txtIdProducto.Text);
                 if (producto == null)
                 {
                     new frmMessageBox("Error", "El producto ingresado no existe", "Error").ShowDialog();
