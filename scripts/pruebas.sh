@@ -6,8 +6,7 @@ raiz="$(cd "$(dirname "$0")/.." && pwd)"
 puerto="${LANREVAN_PUERTO:-5081}"
 base="lanrevan_pruebas${LANREVAN_PUERTO:+_$puerto}"
 pkill -f "Servidor.dll --LANREVAN_URL=http://127.0.0.1:$puerto" && sleep 1 || true
-su postgres -c "psql -qAt -c 'DROP DATABASE IF EXISTS $base'" 2>/dev/null || true
-bash "$raiz/scripts/servicios.sh" "$base" "$puerto"
+bash "$raiz/scripts/servicios.sh" "$base" "$puerto" nueva
 dotnet build -v q -nologo "$raiz/tests" > /dev/null
 salida="$raiz/tests/bin/Debug/net48"
 sed -i "s#127.0.0.1:[0-9]*/#127.0.0.1:$puerto/#" "$salida/Configuracion.xml"
@@ -16,4 +15,4 @@ bash "$raiz/scripts/local.sh" "$salida"
 bash "$raiz/scripts/certificado.sh" "$salida"
 export LANG=es_AR.UTF-8 MONO_IOMAP=all
 cd "$salida"
-xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe Lanrevan.Tests.dll -noshadow -noappdomain "$@"
+xvfb-run -a -s "-screen 0 1280x1024x24" timeout -k 10 1800 mono xunit.console.exe Lanrevan.Tests.dll -noshadow -noappdomain "$@"

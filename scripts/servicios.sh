@@ -3,7 +3,7 @@
 # PostgreSQL with the database (created from src/BaseDatos/Remota.sql the first time) and the
 # stand-in server of stubs/Servidor (data API, AFIP, vendor service and dollar rate) and the
 # ticket printer's CUPS-PDF queue.
-# Usage: servicios.sh DATABASE PORT
+# Usage: servicios.sh DATABASE PORT [nueva]   ("nueva" drops the database first, for a fresh one)
 set -euo pipefail
 raiz="$(cd "$(dirname "$0")/.." && pwd)"
 base="${1:-lanrevan}"
@@ -14,6 +14,9 @@ if ! pg_lsclusters -h | grep -q online; then
     pg_ctlcluster $cluster start
 fi
 psql_pg() { su postgres -c "psql -v ON_ERROR_STOP=1 -qAt $*"; }
+if [ "${3:-}" = nueva ]; then
+    psql_pg "-c \"DROP DATABASE IF EXISTS $base\""
+fi
 if [ -z "$(psql_pg "-c \"SELECT 1 FROM pg_roles WHERE rolname = 'lanrevan'\"")" ]; then
     psql_pg "-c \"CREATE ROLE lanrevan LOGIN PASSWORD 'lanrevan'\""
 fi

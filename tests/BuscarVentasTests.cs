@@ -135,7 +135,9 @@ namespace Lanrevan.Tests
                 Assert.Contains(id, Ids(buscar));
                 buscar.txtNumero.Text = "1-" + factura.NumeroComp;
                 await Pulsar(buscar.btnBuscar);
-                Assert.Equal(new[] { id }, Ids(buscar));
+                // Numbers repeat across receipt types: every sale listed bears the number.
+                Assert.Contains(id, Ids(buscar));
+                Assert.All(buscar.dgvVentas.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("1-" + factura.NumeroComp, ((Ventas)r.DataBoundItem).NumeroFactura));
 
                 var item = await AbrirVenta(buscar, id);
                 Assert.Equal(("Fiscal 1-" + factura.NumeroComp + " (Cod. 6) CAE " + factura.CAE, "$ 300,00", "Efectivo", true), (item.txtComprobante.Text, item.txtTotal.Text, item.dgvPagos.Rows[0].Cells[3].Value, item.btnAnular.Visible));
@@ -157,7 +159,7 @@ namespace Lanrevan.Tests
                     .Select(f => VentasTests.TextoPdf(f)).FirstOrDefault(t => t.Contains(nota.CAE))) != null);
                 Assert.Contains("NOTA DE CREDITO B", ticket);
                 Assert.Null(await DeVenta<Ventas>("Ventas", id));
-                Assert.Empty(Ids(buscar));
+                Assert.DoesNotContain(id, Ids(buscar));
                 Assert.Equal(10, await Stock(a));
                 Assert.Equal("300 0 | 0 300", await Caja(id));
                 buscar.Close();

@@ -71,6 +71,9 @@ namespace Lanrevan.Tests
                     Mensajes.Clear();
                     Preguntas.Clear();
                     Entradas.Clear();
+                    // A failed test may have left its windows open, modal ones blocking the next.
+                    foreach (var ventana in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is frmInicio)).ToList())
+                        ventana.Close();
                     await cuerpo();
                     fin.SetResult(true);
                 }
