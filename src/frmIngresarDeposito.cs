@@ -53,6 +53,25 @@ namespace Lanrevan
             }
         }
 
+        /// <summary>
+        /// The product of the code box and the quantity, or null after telling which of them is wrong.
+        /// </summary>
+        internal static async Task<(Productos, double)?> ProductoYCantidad(TextBox txtCodigo, TextBox txtCantidad)
+        {
+            Productos itemProducto = await Funciones.BuscarProducto(txtCodigo.Text);
+            if (itemProducto == null)
+            {
+                new frmMessageBox("Error", "El código de producto ingresado no existe", "Error").ShowDialog();
+                return null;
+            }
+            if (!double.TryParse(txtCantidad.Text, out double cantidad) || cantidad <= 0)
+            {
+                new frmMessageBox("Error", "Ingrese una cantidad mayor a cero", "Error").ShowDialog();
+                return null;
+            }
+            return (itemProducto, cantidad);
+        }
+
         internal static MovimientosDepositos Movimiento(Productos itemProducto, double cantidad, string deposito, string tipo, string observaciones)
         {
             return new MovimientosDepositos
@@ -90,17 +109,10 @@ namespace Lanrevan
         {
             try
             {
-                Productos itemProducto = await Funciones.BuscarProducto(txtCodigo.Text);
-                if (itemProducto == null)
-                {
-                    new frmMessageBox("Error", "El código de producto ingresado no existe", "Error").ShowDialog();
+                var elegido = await ProductoYCantidad(txtCodigo, txtCantidad);
+                if (elegido == null)
                     return;
-                }
-                if (!double.TryParse(txtCantidad.Text, out double cantidad) || cantidad <= 0)
-                {
-                    new frmMessageBox("Error", "Ingrese una cantidad mayor a cero", "Error").ShowDialog();
-                    return;
-                }
+                var (itemProducto, cantidad) = elegido.Value;
                 if (cbDeposito.Text == "")
                 {
                     new frmMessageBox("Error", "Seleccione un depósito", "Error").ShowDialog();

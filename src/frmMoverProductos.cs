@@ -38,17 +38,10 @@ namespace Lanrevan
         {
             try
             {
-                Productos itemProducto = await Funciones.BuscarProducto(txtCodigo.Text);
-                if (itemProducto == null)
-                {
-                    new frmMessageBox("Error", "El código de producto ingresado no existe", "Error").ShowDialog();
+                var elegido = await frmIngresarDeposito.ProductoYCantidad(txtCodigo, txtCantidad);
+                if (elegido == null)
                     return;
-                }
-                if (!double.TryParse(txtCantidad.Text, out double cantidad) || cantidad <= 0)
-                {
-                    new frmMessageBox("Error", "Ingrese una cantidad mayor a cero", "Error").ShowDialog();
-                    return;
-                }
+                var (itemProducto, cantidad) = elegido.Value;
                 string origen = cbOrigen.Text, destino = cbDestino.Text;
                 if (origen == "" || destino == "" || origen == destino)
                 {
