@@ -15,4 +15,12 @@ bash "$raiz/scripts/local.sh" "$salida"
 bash "$raiz/scripts/certificado.sh" "$salida"
 export LANG=es_AR.UTF-8 MONO_IOMAP=all
 cd "$salida"
-xvfb-run -a -s "-screen 0 1280x1024x24" timeout -k 10 1800 mono xunit.console.exe Lanrevan.Tests.dll -noshadow -noappdomain "$@"
+codigo=0
+xvfb-run -a -s "-screen 0 1280x1024x24" timeout -k 10 600 mono --debug xunit.console.exe Lanrevan.Tests.dll -noshadow -noappdomain "$@" || codigo=$?
+# Mono itself may die of a native crash (a corrupted heap in the runtime or a native library it loads) and then
+# hang while reporting it; such a run, ended by a signal or by the timeout, is run once more from the start.
+if [ $codigo -ge 124 ] && [ -z "${LANREVAN_REPETIDA:-}" ]; then
+    echo "The test runner ended with code $codigo (a crash of Mono or a hang, not a failed test); running the tests once more."
+    LANREVAN_REPETIDA=1 exec bash "$raiz/scripts/pruebas.sh" "$@"
+fi
+exit $codigo

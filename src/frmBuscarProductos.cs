@@ -27,11 +27,18 @@ namespace Lanrevan
             btnBuscar.PerformClick();
         }
 
+        private int busquedas;
+
         private async void btnBuscar_Click(object sender, EventArgs e)
         {
             try
             {
-                lstProductos = await ApiDB.QueryAsync<Productos>("SELECT * FROM \"Productos\" WHERE \"IdProducto\" ILIKE @Buscar OR \"CodigoBarras\" ILIKE @Buscar OR \"Descripcion\" ILIKE @Buscar ORDER BY \"Descripcion\"", new { Buscar = "%" + txtBuscar.Text.Trim() + "%" }) ?? new List<Productos>();
+                int busqueda = ++busquedas;
+                var lista = await ApiDB.QueryAsync<Productos>("SELECT * FROM \"Productos\" WHERE \"IdProducto\" ILIKE @Buscar OR \"CodigoBarras\" ILIKE @Buscar OR \"Descripcion\" ILIKE @Buscar ORDER BY \"Descripcion\"", new { Buscar = "%" + txtBuscar.Text.Trim() + "%" }) ?? new List<Productos>();
+                // Only the last search's answer is shown: the one of the form's opening may come after the user's.
+                if (busqueda != busquedas)
+                    return;
+                lstProductos = lista;
                 dgvProductos.DataSource = lstProductos.Select(x => new { x.IdProducto, x.CodigoBarras, x.Descripcion, x.Categoria, x.PrecioPublico, x.Moneda, x.CantStock }).ToList();
                 dgvProductos.Columns[4].DefaultCellStyle.Format = "N2";
                 dgvProductos.AutoResizeColumns();

@@ -22,10 +22,13 @@ namespace Lanrevan
             btnBuscar.PerformClick();
         }
 
+        private int busquedas;
+
         private async void btnBuscar_Click(object sender, EventArgs e)
         {
             try
             {
+                int busqueda = ++busquedas;
                 string strSQL = "Select * from \"Ventas\" where \"Fecha\" BETWEEN @Desde AND @Hasta";
                 if (txtCliente.Text.Trim() != "")
                     strSQL += " and \"Cliente\" in (Select \"CodCliente\" from \"Clientes\" where \"CodCliente\" ILIKE @Cliente or \"DescCliente\" ILIKE @Cliente)";
@@ -33,6 +36,9 @@ namespace Lanrevan
                     strSQL += " and (\"NumeroFactura\" = @Numero or \"NumeroFactura\" LIKE '%-' || @Numero)";
                 List<Ventas> lstVentas = await ApiDB.QueryAsync<Ventas>(strSQL + " order by \"IdVenta\" desc",
                     new { Desde = dtpDesde.Value.Date, Hasta = dtpHasta.Value.Date, Cliente = "%" + txtCliente.Text.Trim() + "%", Numero = txtNumero.Text.Trim() });
+                // Only the last search's answer is shown: the one of the form's opening may come after the user's.
+                if (busqueda != busquedas)
+                    return;
                 dgvVentas.DataSource = lstVentas;
                 // Columns follow the property order of Ventas: 1 the date, 3 to 9 amounts.
                 dgvVentas.Columns[1].DefaultCellStyle.Format = "dd/MM/yyyy";

@@ -28,11 +28,17 @@ namespace Lanrevan
             Buscar();
         }
 
+        private int busquedas;
+
         private async void Buscar()
         {
             try
             {
+                int busqueda = ++busquedas;
                 List<Caja> lstCaja = await ApiDB.QueryAsync<Caja>("Select * from \"Caja\" where \"FechaApertura\" >= @Desde and \"FechaApertura\" <= @Hasta order by \"idCaja\" desc", new { Desde = dtDesde.Value.Date, Hasta = dtHasta.Value.Date });
+                // Only the last search's answer is shown: the one of the form's opening may come after the user's.
+                if (busqueda != busquedas)
+                    return;
                 dgvCajas.DataSource = lstCaja;
                 dgvCajas.Columns["idCaja"].HeaderText = "Caja";
                 foreach (DataGridViewColumn col in dgvCajas.Columns)

@@ -32,11 +32,17 @@ namespace Lanrevan
             }
         }
 
+        private int busquedas;
+
         private async void btnBuscar_Click(object sender, EventArgs e)
         {
             try
             {
+                int busqueda = ++busquedas;
                 List<Proveedores> lstProveedores = await ApiDB.QueryAsync<Proveedores>("Select * from \"Proveedores\" where \"Descripcion\" ilike @Buscar or \"Cuit\" ilike @Buscar order by \"Descripcion\"", new { Buscar = "%" + txtBuscar.Text.Trim() + "%" });
+                // Only the last search's answer is shown: the one of the form's opening may come after the user's.
+                if (busqueda != busquedas)
+                    return;
                 dgvProveedores.DataSource = lstProveedores;
                 // Indexes follow the property order of Proveedores.
                 dgvProveedores.Columns[0].Visible = false;

@@ -31,11 +31,17 @@ namespace Lanrevan
             }
         }
 
+        private int busquedas;
+
         private async void btnBuscar_Click(object sender, EventArgs e)
         {
             try
             {
+                int busqueda = ++busquedas;
                 List<Productos> lstProductos = await ApiDB.QueryAsync<Productos>("SELECT * FROM \"Productos\" WHERE \"ControlaStock\" = 'SI' AND (\"IdProducto\" ILIKE @Buscar OR \"CodigoBarras\" ILIKE @Buscar OR \"Descripcion\" ILIKE @Buscar) ORDER BY \"Descripcion\"", new { Buscar = "%" + txtBuscar.Text.Trim() + "%" }) ?? new List<Productos>();
+                // Only the last search's answer is shown: the one of the form's opening may come after the user's.
+                if (busqueda != busquedas)
+                    return;
                 dgvStock.DataSource = lstProductos.Select(x => new { x.IdProducto, x.CodigoBarras, x.Descripcion, x.Proveedor, x.Categoria, x.CantStock }).ToList();
                 dgvStock.AutoResizeColumns();
             }

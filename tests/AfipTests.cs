@@ -120,9 +120,10 @@ namespace Lanrevan.Tests
                     DateTime vence = LoginClass.Vencimiento;
 
                     // What FactHomologacion stores after a login, in FactElectronica (Datos.db in Facturación Local).
+                    // It is async void and reads the ticket after its first await: it must end before the ticket changes below.
                     typeof(FactHomologacion).GetMethod("ActualizarCredenciales", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-                    FactElectronica fe = null;
-                    for (int i = 0; i < 100 && (fe = await Guardadas()).Token != tok; i++) await Task.Delay(100);
+                    await UI.Terminar();
+                    var fe = await Guardadas();
                     Assert.Equal(tok, fe.Token);
                     Assert.Equal(sig, fe.Sign);
                     Assert.InRange(fe.Vencimiento, vence.AddSeconds(-1), vence.AddSeconds(1));
