@@ -16,9 +16,10 @@ bash "$raiz/scripts/certificado.sh" "$salida"
 export LANG=es_AR.UTF-8 MONO_IOMAP=all
 cd "$salida"
 codigo=0
-xvfb-run -a -s "-screen 0 1280x1024x24" timeout -k 10 600 mono --debug xunit.console.exe Lanrevan.Tests.dll -noshadow -noappdomain "$@" || codigo=$?
-# Mono itself may die of a native crash (a corrupted heap in the runtime or a native library it loads) and then
-# hang while reporting it; such a run, ended by a signal or by the timeout, is run once more from the start.
+xvfb-run -a -s "-screen 0 1280x1024x24" timeout -k 10 300 mono --debug xunit.console.exe Lanrevan.Tests.dll -noshadow -noappdomain "$@" || codigo=$?
+# Mono itself may die of a native crash (seen: a double free in libgdiplus' GdipDeleteFont when Mono's finalizer
+# frees a font) and then hang while reporting it; such a run, ended by a signal or by the timeout, is run once more
+# from the start.
 if [ $codigo -ge 124 ] && [ -z "${LANREVAN_REPETIDA:-}" ]; then
     echo "The test runner ended with code $codigo (a crash of Mono or a hang, not a failed test); running the tests once more."
     LANREVAN_REPETIDA=1 exec bash "$raiz/scripts/pruebas.sh" "$@"
