@@ -727,7 +727,17 @@ namespace Lanrevan
             ItemCompAfip.CondicionIVAReceptor = CondicionIVAReceptor.ToString();
             ItemCompAfip.Moneda = "PES";
 
-            await Funciones.Imprimir(lstItemsVenta, ItemDetalleVenta, ItemCliente, ItemCompAfip);
+            // Dollar prices are printed in pesos at the sale rate, as the sale and the pre-sale do, but on a
+            // copy: the screen keeps its list as it is, and a later sale converts it once.
+            List<Models.ItemsVenta> lstImprimir = JsonConvert.DeserializeObject<List<Models.ItemsVenta>>(JsonConvert.SerializeObject(lstItemsVenta));
+            foreach (Models.ItemsVenta ItemVta in lstImprimir)
+            {
+                if (ItemVta.Moneda == "DOL")
+                {
+                    ItemVta.ImpUnit = Math.Round(ItemVta.ImpUnit * frmInicio.dblPrecioDolarVenta, 2);
+                }
+            }
+            await Funciones.Imprimir(lstImprimir, ItemDetalleVenta, ItemCliente, ItemCompAfip);
         }
 
         protected override void Dispose(bool disposing)

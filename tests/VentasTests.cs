@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Lanrevan.ModelsDB;
@@ -18,11 +19,11 @@ namespace Lanrevan.Tests
         private static int contador;
         private static readonly string prefijo = "V" + DateTime.Now.ToString("HHmmss");
 
-        internal static async Task<Productos> NuevoProducto(double precio, double stock, string controla = "SI", string hijos = "NO", string categoria = "")
+        internal static async Task<Productos> NuevoProducto(double precio, double stock, string controla = "SI", string hijos = "NO", string categoria = "", string moneda = "PES")
         {
             string codigo = prefijo + "-" + (++contador).ToString("000");
             var p = new Productos { IdProducto = codigo, CodigoBarras = "CB" + codigo, Descripcion = "Producto " + codigo, Proveedor = "Prov", Categoria = categoria, IVA = 21,
-                PrecioCosto = precio / 2, PrecioPublico = precio, PrecioMayorista = precio * 0.8, CantStock = stock, ControlaStock = controla, Hijos = hijos, Moneda = "PES", VentaPublico = "SI" };
+                PrecioCosto = precio / 2, PrecioPublico = precio, PrecioMayorista = precio * 0.8, CantStock = stock, ControlaStock = controla, Hijos = hijos, Moneda = moneda, VentaPublico = "SI" };
             await ApiDB.InsertAsync("Productos", p);
             return p;
         }
@@ -61,27 +62,11 @@ namespace Lanrevan.Tests
             control.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
         }
 
-        /// <summary>
-        /// Lets queued clicks start, then waits for every handler (and the dialogs it opened).
-        /// </summary>
-        internal static async Task Hecho()
-        {
-            await Task.Delay(50);
-            await UI.Esperar(() => !Application.OpenForms.OfType<Form>().Any(f => f.Visible && f.Modal));
-            await UI.Terminar();
-        }
-
         internal static Task Clic(DataGridView grilla, int fila, int columna, string evento = "OnCellClick")
         {
             grilla.CurrentCell = grilla.Rows[fila].Cells[columna];
             UI.Publicar(() => Disparar(grilla, evento, new DataGridViewCellEventArgs(columna, fila)));
-            return Hecho();
-        }
-
-        internal static Task Pulsar(Button boton)
-        {
-            UI.Publicar(() => boton.PerformClick());
-            return Hecho();
+            return UI.Hecho();
         }
 
         internal static void Escribir(TextBox caja, string texto)
@@ -102,7 +87,7 @@ namespace Lanrevan.Tests
                 anterior.Close();
             UI.Menu("nuevaVentaToolStripMenuItem");
             var frm = await UI.Formulario<frmVentas>();
-            await Hecho();
+            await UI.Hecho();
             Assert.Equal(frmLogin.itemUsuario.Usuario, frm.Vendedor.Text);
             return frm;
         }
@@ -111,7 +96,7 @@ namespace Lanrevan.Tests
         {
             frm.txtCodBarras.Text = p.CodigoBarras;
             UI.Publicar(() => Disparar(frm.txtCodBarras, "OnKeyPress", new KeyPressEventArgs('\r')));
-            return Hecho();
+            return UI.Hecho();
         }
 
         internal static Models.ItemsVenta Linea(frmVentas frm, Productos p)
@@ -126,14 +111,14 @@ namespace Lanrevan.Tests
             picker.txtBuscar.Text = c.CodCliente.ToLower();
             await UI.Esperar(() => picker.dgvClientes.Rows.Count == 1);
             Disparar(picker.dgvClientes, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0));
-            await Hecho();
+            await UI.Hecho();
             Assert.Equal(c.DescCliente, frm.LblDescClie.Text);
         }
 
         internal static async Task AbrirPago(frmVentas frm)
         {
             frm.btnPagar.PerformClick();
-            await Hecho();
+            await UI.Hecho();
             Assert.True(frm.GroupPagar.Visible && frm.btnPagar.Enabled);
         }
 
@@ -165,7 +150,7 @@ namespace Lanrevan.Tests
                 await Escanear(frm, a);
                 Assert.Equal("100,00", frm.TxtTotal.Text);
                 frm.TextBox3.Text = b.Descripcion;
-                await Hecho();
+                await UI.Hecho();
                 Assert.Equal(b.IdProducto, lista.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
                 await Clic(lista, 0, 1, "OnCellDoubleClick");
                 Assert.Equal("", frm.TextBox3.Text);
@@ -192,12 +177,12 @@ namespace Lanrevan.Tests
 
                 // Price lists: a change clears the sale; new lines take the list's price.
                 frm.rbMayorista.Checked = true;
-                await Hecho();
+                await UI.Hecho();
                 Assert.Empty(frm.lstItemsVenta);
                 await Escanear(frm, a);
                 Assert.Equal((80d, "Mayorista"), (Linea(frm, a).ImpOrig, Linea(frm, a).TipoVenta));
                 frm.rbCosto.Checked = true;
-                await Hecho();
+                await UI.Hecho();
                 await Escanear(frm, a);
                 Assert.Equal((50d, "Costo"), (Linea(frm, a).ImpOrig, Linea(frm, a).TipoVenta));
 
@@ -207,7 +192,7 @@ namespace Lanrevan.Tests
                 Assert.Equal((true, "Saldo: $ 0,00"), (frm.rbPublico.Checked, frm.lblSaldo.Text));
 
                 UI.Preguntas.Enqueue(DialogResult.Yes);
-                await Pulsar(frm.btnCancelar);
+                await UI.Pulsar(frm.btnCancelar);
                 await UI.Esperar(() => frm.IsDisposed);
                 Assert.Contains("Cancelar Venta: Esta seguro que quiere cancelar?", UI.Mensajes);
             });
@@ -257,7 +242,7 @@ namespace Lanrevan.Tests
                 Assert.Equal("1.500,00", frm.TxtTotal.Text);
                 await AbrirPago(frm);
                 Assert.Equal("1.500,00", frm.PTotal.Text);
-                await Pulsar(frm.btnTarjetas);
+                await UI.Pulsar(frm.btnTarjetas);
                 Assert.True(frm.GroupTarjeta.Visible);
                 Assert.Equal(("Credito", "1500"), (frm.TipoTarjeta.Text, frm.TImporte.Text));
                 Assert.Contains(tarjeta, frm.Entidad.Items.Cast<string>());
@@ -269,7 +254,7 @@ namespace Lanrevan.Tests
                 Assert.Equal(("1000", "500"), (frm.TxtTarjeta.Text, frm.TxtResto.Text));
                 Escribir(frm.TxtEfect, "600");
                 Assert.Equal("-100", frm.TxtResto.Text);
-                await Pulsar(frm.btnPagar);
+                await UI.Pulsar(frm.btnPagar);
                 Assert.Equal((false, 0, "0,00"), (frm.GroupPagar.Visible, frm.lstItemsVenta.Count, frm.TxtTotal.Text));
 
                 long id = antes.IdVenta + 1;
@@ -300,7 +285,7 @@ namespace Lanrevan.Tests
                 frm.btnIngresarCtaCte.PerformClick();
                 Escribir(frm.TxtEfect, "600");
                 Assert.Equal(("400", "0"), (frm.TxtCC.Text, frm.TxtResto.Text));
-                await Pulsar(frm.btnPagar);
+                await UI.Pulsar(frm.btnPagar);
                 Assert.Equal("Venta Cliente General", frm.LblDescClie.Text);
 
                 id++;
@@ -333,13 +318,13 @@ namespace Lanrevan.Tests
                 // A fiscal payment for a Responsable Inscripto without a document fails before AFIP.
                 await AbrirPago(frm);
                 frm.RFiscal.Checked = true;
-                await Pulsar(frm.btnPagar);
+                await UI.Pulsar(frm.btnPagar);
                 Assert.StartsWith("Error: Error, el cliente es Responsable Inscripto", UI.Mensajes.Single());
                 Assert.Equal(antes.IdVenta, (await Numeradores()).IdVenta);
                 frm.btnCancelar.PerformClick();
                 Assert.Equal("1.400,00", frm.TxtTotal.Text);
 
-                await Pulsar(UI.Campo<Button>(frm, "btnPreventa"));
+                await UI.Pulsar(UI.Campo<Button>(frm, "btnPreventa"));
                 await UI.Esperar(() => frm.IsDisposed);
                 long id = antes.IdVenta + 1;
                 var preventa = await ApiDB.QueryFirstOrDefaultAsync<Preventas>("Select * from \"Preventas\" where \"IdPreventas\" = @Id", new { Id = id });
@@ -357,16 +342,22 @@ namespace Lanrevan.Tests
             UI.Ejecutar(async () =>
             {
                 var p = await NuevoProducto(450, 5);
+                var d = await NuevoProducto(10, 5, moneda: "DOL");
                 var antes = await Numeradores();
                 var frm = await AbrirVenta();
                 await Escanear(frm, p);
-                await Pulsar(UI.Campo<Button>(frm, "btnImpPresupuesto"));
+                await Escanear(frm, d);
+                await UI.Pulsar(UI.Campo<Button>(frm, "btnImpPresupuesto"));
                 string texto = TextoPdf("Presupuesto_0_0-" + (antes.Remito + 1) + ".pdf");
                 Assert.Contains("Presupuesto", texto);
                 Assert.Contains(p.Descripcion, texto);
+                // The dollar line prints in pesos at the sale rate, and the screen keeps its dollar price.
+                string pesos = (10 * frmInicio.dblPrecioDolarVenta).ToString("#,0.00");
+                Assert.Matches(d.Descripcion + @"\s+1\s+" + Regex.Escape(pesos) + @"\s+" + Regex.Escape(pesos), texto);
+                Assert.Equal(10, Linea(frm, d).ImpUnit);
                 Assert.Equal(antes.IdVenta, (await Numeradores()).IdVenta);
                 Assert.Equal(5, (await Producto(p)).CantStock);
-                Assert.Single(frm.lstItemsVenta);
+                Assert.Equal(2, frm.lstItemsVenta.Count);
                 frm.Close();
             });
         }
@@ -435,7 +426,7 @@ namespace Lanrevan.Tests
                     actual.CantStock = 1;
                     await ApiDB.UpdateAsync("Productos", "Id", actual);
                     await AbrirPago(frm);
-                    await Pulsar(frm.btnPagar);
+                    await UI.Pulsar(frm.btnPagar);
                     Assert.Equal("Error: Error: Stock insuficiente. Vuelva a cargar la venta.", UI.Mensajes.Last());
                     Assert.Equal(antes.IdVenta, (await Numeradores()).IdVenta);
                     Assert.Equal(1, (await Producto(m)).CantStock);
@@ -460,16 +451,16 @@ namespace Lanrevan.Tests
                 await AbrirPago(frm);
                 Escribir(frm.TxtEfect, "300");
                 Assert.Equal("700", frm.TxtResto.Text);
-                await Pulsar(frm.btnPagar);
+                await UI.Pulsar(frm.btnPagar);
                 Assert.Equal(new[] { "Error: El resto no puede ser mayor que 0" }, UI.Mensajes);
                 Assert.Equal(antes.IdVenta, (await Numeradores()).IdVenta);
 
-                await Pulsar(frm.btnTarjetas);
+                await UI.Pulsar(frm.btnTarjetas);
                 Assert.Equal(("0", "1000"), (frm.TxtEfect.Text, frm.TImporte.Text));
                 frm.TipoTarjeta.SelectedIndex = 2;
                 Assert.Equal("Transferencia", frm.Entidad.Text);
                 frm.TImporte.Text = "1200";
-                await Pulsar(frm.btnTarjIngresar);
+                await UI.Pulsar(frm.btnTarjIngresar);
                 Assert.Equal("Error: Error el importe no puede ser mayor al resto", UI.Mensajes.Last());
                 frm.TImporte.Text = "600";
                 frm.btnTarjIngresar.PerformClick();
@@ -483,7 +474,7 @@ namespace Lanrevan.Tests
                 frm.btnMpIngresar.PerformClick();
                 Assert.Equal(("250", "750"), (frm.TxtMP.Text, frm.TxtResto.Text));
 
-                await Pulsar(frm.btnCuentaCorriente);
+                await UI.Pulsar(frm.btnCuentaCorriente);
                 Assert.Equal("Atención: Para utilizar la Cuenta Corriente debe primero seleccionar el Cliente", UI.Mensajes.Last());
                 Assert.False(frm.groupCtaCte.Visible);
 
