@@ -180,7 +180,7 @@ namespace Lanrevan
 
         /// <summary>
         /// Writes the label QrProductos\code.pdf with the QR of the barcode (of the code when the
-        /// product has none), which the sale screen's scanner field looks up.
+        /// product has none); the sale screen's Código de barras box looks up the barcode only.
         /// </summary>
         private void btnImprimirQr_Click(object sender, EventArgs e)
         {
@@ -190,6 +190,10 @@ namespace Lanrevan
                 if (item == null)
                     return;
                 GenerarQr.GenerarPdf(item, item.CodigoBarras != "" ? item.CodigoBarras : item.IdProducto, item.IdProducto);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // No viewer opened the label: the file stays written and nothing else happens.
             }
             catch (Exception ex)
             {

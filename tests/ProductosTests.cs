@@ -34,16 +34,9 @@ namespace Lanrevan.Tests
             return await Producto(codigo);
         }
 
-        private static async Task<T> Abrir<T>(string menu) where T : Form
-        {
-            await Sesion.Iniciar();
-            UI.Menu(menu);
-            return await UI.Formulario<T>();
-        }
-
         private static async Task<frmNvoProducto> NuevoProducto(string codigo, string descripcion)
         {
-            var frm = await Abrir<frmNvoProducto>("nuevoProductoToolStripMenuItem");
+            var frm = await UI.Abrir<frmNvoProducto>("nuevoProductoToolStripMenuItem");
             await UI.Esperar(() => frm.cbHijos.Text == "NO");
             frm.txtIdProducto.Text = codigo;
             frm.txtDescripcion.Text = descripcion;
@@ -106,6 +99,7 @@ namespace Lanrevan.Tests
                 string pdf = Path.Combine(Environment.CurrentDirectory, "QrProductos", codigo + ".pdf");
                 frm.btnImprimirQr.PerformClick();
                 frm.btnCancelar.PerformClick();
+                Assert.Empty(UI.Mensajes);
                 Assert.True(File.Exists(pdf));
                 var texto = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false }).StandardOutput.ReadToEnd();
                 Assert.Contains("Auriculares inalámbricos", texto);
@@ -127,7 +121,7 @@ namespace Lanrevan.Tests
 
                 await Alta(codigo);
                 await ApiDB.InsertAsync("Categorias", new Categorias { Descripcion = categoria });
-                var bus = await Abrir<frmBuscarProductos>("modificarProductoToolStripMenuItem");
+                var bus = await UI.Abrir<frmBuscarProductos>("modificarProductoToolStripMenuItem");
                 await UI.Esperar(() => bus.dgvProductos.Rows.Count > 1);
                 bus.txtBuscar.Text = codigo;
                 bus.btnBuscar.PerformClick();
@@ -154,7 +148,7 @@ namespace Lanrevan.Tests
             {
                 string codigo = Codigo("S");
                 await Alta(codigo, stock: 7);
-                var frm = await Abrir<frmStockProductos>("verStockToolStripMenuItem");
+                var frm = await UI.Abrir<frmStockProductos>("verStockToolStripMenuItem");
                 await UI.Esperar(() => frm.dgvStock.Rows.Count > 0);
                 frm.txtBuscar.Text = "B" + codigo;
                 frm.btnBuscar.PerformClick();
@@ -171,7 +165,7 @@ namespace Lanrevan.Tests
             {
                 string codigo = Codigo("I");
                 await Alta(codigo, stock: 3);
-                var frm = await Abrir<frmIngresarProducto>("ingresoAStockToolStripMenuItem");
+                var frm = await UI.Abrir<frmIngresarProducto>("ingresoAStockToolStripMenuItem");
                 frm.btnIngresar.PerformClick();
                 Assert.Contains("Error: Debe seleccionar un producto", UI.Mensajes);
                 frm.txtCodigo.Text = "B" + codigo;
@@ -184,7 +178,7 @@ namespace Lanrevan.Tests
                 frm.btnCancelar.PerformClick();
                 Assert.Equal(8, (await Producto(codigo)).CantStock);
 
-                var mov = await Abrir<frmBuscarMovimientosStock>("verMoviemientosDeStockToolStripMenuItem");
+                var mov = await UI.Abrir<frmBuscarMovimientosStock>("verMoviemientosDeStockToolStripMenuItem");
                 mov.btnBuscar.PerformClick();
                 await UI.Esperar(() => mov.dgvMovimientos.DataSource is System.Collections.Generic.List<MovimientosStock>);
                 var fila = ((System.Collections.Generic.List<MovimientosStock>)mov.dgvMovimientos.DataSource).Single(m => m.IdProducto == codigo);
@@ -238,7 +232,7 @@ namespace Lanrevan.Tests
                 hoja.SetCellValue(5, 3, "caro");
                 hoja.SaveAs(archivo);
 
-                var frm = await Abrir<frmImportarProductos>("importarArchivoXlsToolStripMenuItem");
+                var frm = await UI.Abrir<frmImportarProductos>("importarArchivoXlsToolStripMenuItem");
                 frm.txtArchivo.Text = archivo;
                 frm.btnImportar.PerformClick();
                 await Mensaje("Importar: Productos nuevos: 1. Productos actualizados: 1. Filas omitidas: 2.");
@@ -259,7 +253,7 @@ namespace Lanrevan.Tests
             {
                 string codigo = Codigo("V");
                 await Alta(codigo, precio: 20, moneda: "DOL", stock: 4);
-                var frm = await Abrir<frmVerStockCompleto>("verStockCompletoToolStripMenuItem");
+                var frm = await UI.Abrir<frmVerStockCompleto>("verStockCompletoToolStripMenuItem");
                 await UI.Esperar(() => frm.dgvInfo.Rows.Count == 3);
                 var fila = frm.dgvStock.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["IdProducto"].Value == codigo);
                 Assert.Equal(4 * 10 * frmInicio.dblPrecioDolarVenta, fila.Cells["Valor"].Value);
@@ -275,7 +269,7 @@ namespace Lanrevan.Tests
             {
                 string codigo = Codigo("P"), nombre = "Promo " + codigo;
                 var p = await Alta(codigo, stock: 10);
-                var frm = await Abrir<frmPromociones>("promocionesToolStripMenuItem");
+                var frm = await UI.Abrir<frmPromociones>("promocionesToolStripMenuItem");
                 await UI.Esperar(() => frm.cbActiva.Text == "SI");
                 frm.txtNombre.Text = nombre;
                 frm.dtpDesde.Value = DateTime.Today.AddDays(-1);
@@ -306,7 +300,7 @@ namespace Lanrevan.Tests
                 await VentasTests.Escanear(venta, p);
                 Assert.Equal((2.0, 15.0, 170.0), (VentasTests.Linea(venta, p).Cantidad, VentasTests.Linea(venta, p).Descuento, VentasTests.Linea(venta, p).ImpTotal));
                 await VentasTests.AbrirPago(venta);
-                await VentasTests.Pulsar(venta.btnPagar);
+                await UI.Pulsar(venta.btnPagar);
                 Assert.Equal(1.0, (await ApiDB.QueryFirstOrDefaultAsync<ProductosPromociones>("Select * from \"ProductosPromociones\" where \"IdProductosPromociones\" = @Id", new { Id = item.IdProductosPromociones })).Cantidad);
                 var vendido = (await ApiDB.QueryAsync<ItemPromociones>("Select * from \"ItemPromociones\" where \"NombrePromocion\" = @nombre", new { nombre })).Single();
                 Assert.Equal((codigo, 2.0, 15.0, 170.0), (vendido.IdProducto, vendido.Cantidad, vendido.Descuento, vendido.Total));
@@ -330,7 +324,7 @@ namespace Lanrevan.Tests
                 UI.Menu("subirProductosALaWebToolStripMenuItem");
                 await Mensaje("Actualizar: Tabla Productos actualizada correctamente en local");
 
-                var frm = await Abrir<frmBuscarProductosLocal>("preciosLocalToolStripMenuItem");
+                var frm = await UI.Abrir<frmBuscarProductosLocal>("preciosLocalToolStripMenuItem");
                 frm.txtBuscar.Text = codigo.ToLower();
                 frm.btnBuscar.PerformClick();
                 Assert.Equal(1, frm.dgvProductos.Rows.Count);
@@ -360,7 +354,7 @@ namespace Lanrevan.Tests
                     parametro.Parametro = lista;
                     await ApiDB.UpdateAsync("Parametros", "IdParametros", parametro);
                     await frmLogin.CargarParametros();
-                    var frm = await Abrir<frmActualizarProductos>("actualizarRemotoToolStripMenuItem");
+                    var frm = await UI.Abrir<frmActualizarProductos>("actualizarRemotoToolStripMenuItem");
                     await UI.Esperar(() => frm.dgvProductos.Rows.Count == 2);
                 frm.btnActualizar.PerformClick();
                     await Mensaje("Productos: Se actualizaron los precios de 1 productos");
