@@ -16,6 +16,8 @@ fi
 psql_pg() { su postgres -c "psql -v ON_ERROR_STOP=1 -qAt $*"; }
 if [ "${3:-}" = nueva ]; then
     psql_pg "-c \"DROP DATABASE IF EXISTS $base\""
+    # The AFIP stand-in's authorised receipts for that database (a fresh numbering).
+    rm -f "$raiz/stubs/Servidor/bin/Debug/net10.0/Afip-$base.txt"
 fi
 if [ -z "$(psql_pg "-c \"SELECT 1 FROM pg_roles WHERE rolname = 'lanrevan'\"")" ]; then
     psql_pg "-c \"CREATE ROLE lanrevan LOGIN PASSWORD 'lanrevan'\""

@@ -3,8 +3,9 @@
 // WSAA verifies the CMS signature against the test CA that scripts/certificado.sh makes (Certificado/ca.crt beside
 // this project, or --LANREVAN_AFIP_CA), checks the service and the times, and issues a 12-hour ticket; like WSAA it
 // refuses another while one is valid. The token carries the certificate's CUIT and the expiry, the sign is an HMAC of
-// the token with a key of this process. WSFEv1 keeps in memory the receipts it authorised (so the last number per
-// CUIT, point of sale and type), checks each request and answers with a CAE, or with Errors and Observaciones.
+// the token with a key of this process. WSFEv1 keeps the receipts it authorised (so the last number per CUIT, point of
+// sale and type) in a file beside it, one per database served (Afip-<database>.txt), read at start, so they outlast a
+// restart as AFIP's do; it checks each request and answers with a CAE, or with Errors and Observaciones.
 using System.Globalization;
 using System.Security.Cryptography;
 using System.Security.Cryptography.Pkcs;
@@ -23,10 +24,15 @@ public static class Afip
     static readonly object bloqueo = new();
     static readonly Dictionary<string, DateTime> tickets = new(); // certificate and service → expiry of its ticket
     static readonly HashSet<(long Cuit, int PtoVta, int Tipo, long Nro)> autorizados = new();
+    static string archivo = "";
 
     public static void Map(WebApplication app)
     {
         string ca = app.Configuration["LANREVAN_AFIP_CA"] ?? Path.Combine(AppContext.BaseDirectory, "../../../Certificado/ca.crt");
+        archivo = Path.Combine(AppContext.BaseDirectory, $"Afip-{new Npgsql.NpgsqlConnectionStringBuilder(Ajustes.Postgres).Database}.txt");
+        if (File.Exists(archivo))
+            foreach (long[] c in File.ReadAllLines(archivo).Select(l => l.Split(' ').Select(long.Parse).ToArray()))
+                autorizados.Add((c[0], (int)c[1], (int)c[2], c[3]));
         app.MapPost("/wsaa/LoginCms", async (HttpContext ctx) => { return LoginCms(await Leer(ctx), ca); });
         app.MapPost("/wsfev1/service.asmx", async (HttpContext ctx) =>
         {
@@ -175,6 +181,7 @@ public static class Afip
             if (resultado == "A")
             {
                 autorizados.Add((cuit, pto, tipo, desde));
+                File.AppendAllText(archivo, $"{cuit} {pto} {tipo} {desde}\n");
                 cae = RandomNumberGenerator.GetInt32(70_000_000, 80_000_000) + RandomNumberGenerator.GetInt32(1_000_000).ToString("000000");
                 vencimiento = (fecha == "" ? DateTime.Today : DateTime.ParseExact(fecha, "yyyyMMdd", CultureInfo.InvariantCulture)).AddDays(10).ToString("yyyyMMdd");
             }
