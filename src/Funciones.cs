@@ -78,7 +78,7 @@ namespace Lanrevan
                     ImpRec = itemVenta.ImporteRecargo,
                     Redondeo = itemVenta.Redondeo != 0,
                     ImpRedondeo = itemVenta.Redondeo,
-                    Observaciones = itemVenta.Observaciones ?? "",
+                    Observaciones = itemVenta.Observaciones,
                     TipoComprobante = itemVenta.TipoFactura,
                     PuntoVenta = int.Parse(numero[0]),
                     NroComprobante = long.Parse(numero[1]),

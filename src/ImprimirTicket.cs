@@ -436,8 +436,8 @@ namespace Lanrevan
 
 
 
-            // A pre-sale or quote made before the payment panel was used has no note (null).
-            if (!string.IsNullOrEmpty(itemDetalleVenta.Observaciones))
+            // Observaciones must not be null. Only an empty string skips this block.
+            if (itemDetalleVenta.Observaciones != "")
             {
                 string Observaciones;
                 // The note is cut to 30 characters. It starts at x 140 with near alignment, so it

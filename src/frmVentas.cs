@@ -267,7 +267,7 @@ namespace Lanrevan
         public string TipoError = "";
         public string TipoCliente = "";
         public bool ModPrecios;
-        public string strObservaciones;
+        public string strObservaciones = "";
         /// <summary>
         /// Set only by the pre-sale constructor and read only when boolPreventa is true.
         /// </summary>

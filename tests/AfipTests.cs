@@ -41,7 +41,7 @@ namespace Lanrevan.Tests
             await VentasTests.Escanear(frm, p);
             await VentasTests.AbrirPago(frm);
             frm.RFiscal.Checked = true;
-            await VentasTests.Pulsar(frm.btnPagar);
+            await UI.Pulsar(frm.btnPagar);
             var venta = await ApiDB.QueryFirstOrDefaultAsync<Ventas>("Select * from \"Ventas\" where \"IdVenta\" = @Id", new { Id = id });
             var comp = await ApiDB.QueryFirstOrDefaultAsync<CompAfip>("Select * from \"CompAfip\" where \"IdVenta\" = @Id", new { Id = id });
             Assert.Equal(venta?.NumeroFactura, comp == null ? null : comp.PuntoVta + "-" + comp.NumeroComp);

@@ -30,19 +30,6 @@ namespace Lanrevan.Tests
             return usuario;
         }
 
-        private static Task Pulsar(Button boton)
-        {
-            UI.Publicar(() => boton.PerformClick());
-            return Hecho();
-        }
-
-        // Lets queued clicks start, then waits for their handlers (the forms here are modal).
-        private static async Task Hecho()
-        {
-            await Task.Delay(50);
-            await UI.Terminar();
-        }
-
         // A sale on the sale screen: the products scanned, a current-account part, the rest in cash.
         private static async Task<long> Vender(string vendedor, bool fiscal, Clientes cliente, double ctaCte, params Productos[] productos)
         {
@@ -61,18 +48,10 @@ namespace Lanrevan.Tests
                 frm.btnIngresarCtaCte.PerformClick();
             }
             VentasTests.Escribir(frm.TxtEfect, (double.Parse(frm.PTotal.Text) - ctaCte).ToString());
-            await Pulsar(frm.btnPagar);
+            await UI.Pulsar(frm.btnPagar);
             Assert.True(frm.lstItemsVenta.Count == 0, string.Join(" | ", UI.Mensajes));
             frm.Close();
             return (await ApiDB.QueryFirstOrDefaultAsync<Numeradores>("Select * from \"Numeradores\"")).IdVenta;
-        }
-
-        private static async Task<T> Abrir<T>(string menu) where T : Form
-        {
-            UI.Menu(menu);
-            var frm = await UI.Formulario<T>();
-            await Hecho();
-            return frm;
         }
 
         private static long[] Ids(frmBuscarVentas buscar) => buscar.dgvVentas.Rows.Cast<DataGridViewRow>().Select(r => (long)r.Cells[0].Value).ToArray();
@@ -82,7 +61,7 @@ namespace Lanrevan.Tests
             var antes = Application.OpenForms.OfType<frmBuscarVentasItem>().ToList();
             UI.Publicar(() => VentasTests.Disparar(buscar.dgvVentas, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, Array.IndexOf(Ids(buscar), id))));
             await UI.Esperar(() => Application.OpenForms.OfType<frmBuscarVentasItem>().Any(f => f.Visible && !antes.Contains(f)));
-            await Hecho();
+            await UI.Hecho();
             return Application.OpenForms.OfType<frmBuscarVentasItem>().Single(f => !antes.Contains(f));
         }
 
@@ -90,11 +69,11 @@ namespace Lanrevan.Tests
         private static async Task Anular(frmBuscarVentasItem item, bool anulada = true)
         {
             UI.Preguntas.Enqueue(DialogResult.Yes);
-            await Pulsar(item.btnAnular);
+            await UI.Pulsar(item.btnAnular);
             if (anulada)
             {
                 await UI.Esperar(() => item.IsDisposed);
-                await Hecho();
+                await UI.Hecho();
             }
         }
 
@@ -131,10 +110,10 @@ namespace Lanrevan.Tests
                 var factura = await DeVenta<CompAfip>("CompAfip", id);
                 Assert.Equal(("6", 8d), (factura.TipoComp, await Stock(a)));
 
-                var buscar = await Abrir<frmBuscarVentas>("buscarVentasToolStripMenuItem");
+                var buscar = await UI.Abrir<frmBuscarVentas>("buscarVentasToolStripMenuItem");
                 Assert.Contains(id, Ids(buscar));
                 buscar.txtNumero.Text = "1-" + factura.NumeroComp;
-                await Pulsar(buscar.btnBuscar);
+                await UI.Pulsar(buscar.btnBuscar);
                 // Numbers repeat across receipt types: every sale listed bears the number.
                 Assert.Contains(id, Ids(buscar));
                 Assert.All(buscar.dgvVentas.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("1-" + factura.NumeroComp, ((Ventas)r.DataBoundItem).NumeroFactura));
@@ -144,7 +123,7 @@ namespace Lanrevan.Tests
                 Assert.Equal((a.IdProducto, 2d), (item.dgvItems.Rows[0].Cells[3].Value, item.dgvItems.Rows[0].Cells[5].Value));
                 string pdf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Facturas", "Fiscal_6_1-" + factura.NumeroComp + ".pdf");
                 File.Delete(pdf);
-                await Pulsar(item.btnReImprimir);
+                await UI.Pulsar(item.btnReImprimir);
                 Assert.Contains(factura.CAE, VentasTests.TextoPdf(pdf));
 
                 // This machine prints on the ticket printer, whose stand-in writes each ticket as a PDF in ~/PDF.
@@ -179,7 +158,7 @@ namespace Lanrevan.Tests
                 Assert.Equal(3, await Cupo(promocion));
 
                 // Caja Diaria opens the sale without the annulment.
-                var caja = await Abrir<frmCajaDiaria>("cajaDiariaToolStripMenuItem");
+                var caja = await UI.Abrir<frmCajaDiaria>("cajaDiariaToolStripMenuItem");
                 var dgvCaja = UI.Campo<DataGridView>(caja, "dgvCaja");
                 int fila = dgvCaja.Rows.Cast<DataGridViewRow>().First(r => (long)r.Cells[1].Value == id).Index;
                 UI.Publicar(() => VentasTests.Disparar(dgvCaja, "OnCellDoubleClick", new DataGridViewCellEventArgs(2, fila)));
@@ -187,19 +166,19 @@ namespace Lanrevan.Tests
                 await UI.Esperar(() => vista.txtTotal.Text != "");
                 Assert.Equal((false, "$ 180,00"), (vista.btnAnular.Visible, vista.txtTotal.Text));
                 vista.Close();
-                await Hecho();
+                await UI.Hecho();
                 caja.Close();
 
                 // The same sale open in a second window meanwhile.
                 var otra = new frmBuscarVentasItem((int)id, true);
                 otra.Show();
-                var buscar = await Abrir<frmBuscarVentas>("buscarVentasToolStripMenuItem");
+                var buscar = await UI.Abrir<frmBuscarVentas>("buscarVentasToolStripMenuItem");
                 buscar.txtCliente.Text = cliente.DescCliente;
-                await Pulsar(buscar.btnBuscar);
+                await UI.Pulsar(buscar.btnBuscar);
                 await Anular(await AbrirVenta(buscar, id));
                 Assert.Empty(Ids(buscar));
                 buscar.Close();
-                await Hecho();
+                await UI.Hecho();
 
                 Assert.Null(await DeVenta<CompAfip>("CompAfip", id));
                 Assert.Null(await DeVenta<ItemPromociones>("ItemPromociones", id));
@@ -232,13 +211,13 @@ namespace Lanrevan.Tests
                 string numero = factura.NumeroComp;
                 factura.NumeroComp = "99999999";
                 await ApiDB.UpdateAsync("CompAfip", "Id", factura);
-                var buscar = await Abrir<frmBuscarVentas>("buscarVentasToolStripMenuItem");
+                var buscar = await UI.Abrir<frmBuscarVentas>("buscarVentasToolStripMenuItem");
                 var item = await AbrirVenta(buscar, id);
                 await Anular(item, false);
                 Assert.Contains(UI.Mensajes, m => m.StartsWith("Error: Código: 10153"));
                 Assert.Equal("Error: Error al generar la Nota de Crédito con AFIP", UI.Mensajes.Last());
                 item.Close();
-                await Hecho();
+                await UI.Hecho();
                 Assert.NotNull(await DeVenta<Ventas>("Ventas", id));
                 Assert.Equal(4, await Stock(p));
 
@@ -266,12 +245,12 @@ namespace Lanrevan.Tests
                 long manual = await Vender(usuario, false, null, 0, await Producto(200, 5));
                 string remito = (await DeVenta<Ventas>("Ventas", manual)).NumeroFactura;
 
-                var frm = await Abrir<frmInformeVentas>("informeDeVentasToolStripMenuItem");
+                var frm = await UI.Abrir<frmInformeVentas>("informeDeVentasToolStripMenuItem");
                 frm.cbUsuarios.Text = usuario;
-                await Pulsar(frm.btnBuscar);
+                await UI.Pulsar(frm.btnBuscar);
                 Assert.Equal((2, "Cantidad de Ventas: 2    Fiscal: $ 300,00    Manual: $ 200,00    Total: $ 500,00"), (frm.dgvVentas.Rows.Count, frm.lblTotales.Text));
                 frm.cbTipoFactura.Text = "Manual";
-                await Pulsar(frm.btnBuscar);
+                await UI.Pulsar(frm.btnBuscar);
                 Assert.Equal((1, "Cantidad de Ventas: 1    Fiscal: $ 0,00    Manual: $ 200,00    Total: $ 200,00"), (frm.dgvVentas.Rows.Count, frm.lblTotales.Text));
                 var (copia, exportado) = CopiarYExportar(frm, "InformeVentas");
                 Assert.Contains("\t" + remito + "\t", copia);
@@ -292,11 +271,11 @@ namespace Lanrevan.Tests
                 await Vender(usuario, false, null, 0, p, libre);
                 await Vender(usuario, false, null, 0, p, p);
 
-                var frm = await Abrir<frmInformeVentasProductos>("informeDeVentasPorProductosToolStripMenuItem");
+                var frm = await UI.Abrir<frmInformeVentasProductos>("informeDeVentasPorProductosToolStripMenuItem");
                 UI.Campo<ComboBox>(frm, "cbUsuarios").Text = usuario;
-                await Pulsar(frm.btnBuscar);
+                await UI.Pulsar(frm.btnBuscar);
                 Assert.Equal(new[] { p.Descripcion, libre.Descripcion, p.Descripcion }, frm.DataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value));
-                await Pulsar(frm.btnBusTotales);
+                await UI.Pulsar(frm.btnBusTotales);
                 var total = (ProdTotales)frm.DataGridView1.Rows[3].DataBoundItem;
                 Assert.Equal(("Cantidad de Ventas: 2", 4d, 340d), (total.Descripcion, total.Cantidad, total.Total));
                 var (copia, exportado) = CopiarYExportar(frm, "Ventas");
@@ -317,9 +296,9 @@ namespace Lanrevan.Tests
                 await Vender("admin", false, null, 0, p, p);
                 await Vender("admin", false, null, 0, p);
 
-                var frm = await Abrir<frmInformeVentasPromociones>("informePromocionesToolStripMenuItem");
+                var frm = await UI.Abrir<frmInformeVentasPromociones>("informePromocionesToolStripMenuItem");
                 frm.cbPromocion.Text = promocion;
-                await Pulsar(frm.btnBuscar);
+                await UI.Pulsar(frm.btnBuscar);
                 Assert.Equal((2, "Cantidad de Ventas: 2    Unidades: 3    Total: $ 270,00"), (frm.dgvItems.Rows.Count, frm.lblTotales.Text));
                 var (copia, exportado) = CopiarYExportar(frm, "Promociones");
                 Assert.Contains(promocion, copia);

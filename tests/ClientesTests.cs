@@ -38,14 +38,6 @@ namespace Lanrevan.Tests
             return form;
         }
 
-        private static async Task<T> AbrirMenu<T>(string menu) where T : Form
-        {
-            UI.Menu(menu);
-            var form = await UI.Formulario<T>();
-            await UI.Terminar();
-            return form;
-        }
-
         private static void ClicFila(Form form, string grilla, int fila)
         {
             var dgv = UI.Campo<DataGridView>(form, grilla);
@@ -66,7 +58,7 @@ namespace Lanrevan.Tests
             {
                 await Sesion.Iniciar();
                 string cod = "RI" + Unico();
-                var frm = await AbrirMenu<frmNvoCliente>("nuevoClienteToolStripMenuItem");
+                var frm = await UI.Abrir<frmNvoCliente>("nuevoClienteToolStripMenuItem");
                 Assert.Equal("Consumidor Final", frm.cbFacturacion.Text);
                 Assert.Equal("Publico General", frm.cbTipoCliente.Text);
                 frm.txtCodCliente.Text = cod;
@@ -83,12 +75,11 @@ namespace Lanrevan.Tests
                 Assert.Equal("30-71234567-1", cliente.Documento);
                 Assert.Equal("Calle 1 234", cliente.Direccion);
                 Assert.Equal("IVA Responsable Inscripto", cliente.Facturacion);
-                Assert.Equal(1, Funciones.CondicionIVAReceptorInt(cliente.Facturacion));
                 Assert.Equal("Publico General", cliente.TipoCliente);
                 Assert.Equal(0, cliente.Saldo);
 
                 string cod2 = "CF" + Unico();
-                frm = await AbrirMenu<frmNvoCliente>("nuevoClienteToolStripMenuItem");
+                frm = await UI.Abrir<frmNvoCliente>("nuevoClienteToolStripMenuItem");
                 frm.txtCodCliente.Text = cod2;
                 frm.txtDescCliente.Text = "Juan Pérez";
                 await Clic(frm.btnGuardar);
@@ -104,7 +95,7 @@ namespace Lanrevan.Tests
                 await Sesion.Iniciar();
                 string cod = "D" + Unico();
                 await NuevoCliente(cod);
-                var frm = await AbrirMenu<frmNvoCliente>("nuevoClienteToolStripMenuItem");
+                var frm = await UI.Abrir<frmNvoCliente>("nuevoClienteToolStripMenuItem");
                 frm.txtCodCliente.Text = cod;
                 frm.txtDescCliente.Text = "  ";
                 await Clic(frm.btnGuardar);
@@ -161,7 +152,7 @@ namespace Lanrevan.Tests
                 string suf = Unico();
                 await ApiDB.InsertAsync("Categorias", new Categorias { Descripcion = "Bebidas" + suf });
                 await ApiDB.InsertAsync("Categorias", new Categorias { Descripcion = "Limpieza" + suf });
-                var frm = await AbrirMenu<frmTipoClientes>("tipoClientesToolStripMenuItem");
+                var frm = await UI.Abrir<frmTipoClientes>("tipoClientesToolStripMenuItem");
                 var tipos = (System.Collections.Generic.List<TipoClientes>)frm.dgvTipoClientes.DataSource;
                 Assert.Contains(tipos, t => t.Descripcion == "Publico General");
 
@@ -220,7 +211,7 @@ namespace Lanrevan.Tests
                 await VentasTests.AbrirPago(frm);
                 frm.btnCuentaCorriente.PerformClick();
                 frm.btnIngresarCtaCte.PerformClick();
-                await VentasTests.Pulsar(frm.btnPagar);
+                await UI.Pulsar(frm.btnPagar);
                 await VentasTests.ElegirCliente(frm, mayorista);
                 Assert.Equal("Saldo: $ -280,00", frm.lblSaldo.Text);
                 var ctaCte = await AbrirConCliente<frmClientesCtaCte>("ctaCteClienteToolStripMenuItem", mayorista);

@@ -300,7 +300,7 @@ namespace Lanrevan.Tests
             XMLLoader.loadTemplate(doc, "prueba");
             Assert.Equal("Factura", doc.DocumentElement["Titulo"].InnerText);
             XMLLoader.load(doc, "Configuracion");
-            Assert.Equal(FuncionesApi.ClaveApi, doc.DocumentElement["ClaveApi"].InnerText);
+            Assert.Equal("LOCAL-0001", doc.DocumentElement["ClaveApi"].InnerText);
         }
     }
 }

@@ -24,26 +24,6 @@ namespace Lanrevan.Tests
             return "DEP" + u;
         }
 
-        // UI.Terminar() can't be used here: the test body itself counts as a running handler, so each
-        // wait is for what the handler leaves behind.
-        private static async Task<T> Abrir<T>(string menu, Func<T, bool> cargado) where T : Form
-        {
-            UI.Menu(menu);
-            var formulario = await UI.Formulario<T>();
-            await UI.Esperar(() => cargado(formulario));
-            return formulario;
-        }
-
-        /// <summary>
-        /// Clicks a button whose handler ends with a box, and waits for the box.
-        /// </summary>
-        private static async Task Pulsar(Button boton)
-        {
-            int mensajes = UI.Mensajes.Count;
-            UI.Publicar(() => boton.PerformClick());
-            await UI.Esperar(() => UI.Mensajes.Count > mensajes);
-        }
-
         private static async Task Buscar(Button boton, DataGridView dgv)
         {
             object antes = dgv.DataSource;
@@ -61,22 +41,22 @@ namespace Lanrevan.Tests
 
         private static async Task Ingresar(string codigo, string cantidad, string deposito)
         {
-            var frm = await Abrir<frmIngresarDeposito>("ingresarProductosToolStripMenuItem", f => f.cbDeposito.Items.Count > 0);
+            var frm = await UI.Abrir<frmIngresarDeposito>("ingresarProductosToolStripMenuItem", f => f.cbDeposito.Items.Count > 0);
             frm.txtCodigo.Text = codigo;
             frm.txtCantidad.Text = cantidad;
             frm.cbDeposito.SelectedItem = deposito;
-            await Pulsar(frm.btnGuardar);
+            await UI.Pulsar(frm.btnGuardar);
             frm.btnCancelar.PerformClick();
         }
 
         private static async Task Mover(string codigo, string cantidad, string origen, string destino)
         {
-            var frm = await Abrir<frmMoverProductos>("moverProductosToolStripMenuItem", f => f.cbDestino.Items.Count > 0);
+            var frm = await UI.Abrir<frmMoverProductos>("moverProductosToolStripMenuItem", f => f.cbDestino.Items.Count > 0);
             frm.txtCodigo.Text = codigo;
             frm.txtCantidad.Text = cantidad;
             frm.cbOrigen.SelectedItem = origen;
             frm.cbDestino.SelectedItem = destino;
-            await Pulsar(frm.btnMover);
+            await UI.Pulsar(frm.btnMover);
             frm.btnCancelar.PerformClick();
         }
 
@@ -124,17 +104,17 @@ namespace Lanrevan.Tests
                 string codigo = await NuevoProducto(u);
                 await AgregarDeposito("Norte " + u);
                 UI.Mensajes.Clear();
-                var frm = await Abrir<frmIngresarDeposito>("ingresarProductosToolStripMenuItem", f => f.cbDeposito.Items.Count > 0);
+                var frm = await UI.Abrir<frmIngresarDeposito>("ingresarProductosToolStripMenuItem", f => f.cbDeposito.Items.Count > 0);
                 Assert.Contains("Norte " + u, frm.cbDeposito.Items.Cast<string>());
                 frm.cbDeposito.SelectedItem = "Norte " + u;
                 frm.txtCantidad.Text = "3";
                 frm.txtCodigo.Text = "NOEXISTE" + u;
-                await Pulsar(frm.btnGuardar);
+                await UI.Pulsar(frm.btnGuardar);
                 frm.txtCodigo.Text = "779" + u;
                 frm.txtCantidad.Text = "0";
-                await Pulsar(frm.btnGuardar);
+                await UI.Pulsar(frm.btnGuardar);
                 frm.txtCantidad.Text = "7,5";
-                await Pulsar(frm.btnGuardar);
+                await UI.Pulsar(frm.btnGuardar);
                 frm.btnCancelar.PerformClick();
                 Assert.Equal(new[] { "Error: El código de producto ingresado no existe", "Error: Ingrese una cantidad mayor a cero", "Depósitos: Se ingresaron 7,5 de Tornillo " + u + " en Norte " + u }, UI.Mensajes);
 
@@ -150,7 +130,7 @@ namespace Lanrevan.Tests
             UI.Ejecutar(async () =>
             {
                 var (codigo, a, b) = await Preparar();
-                var frm = await Abrir<frmVerDepositos>("verDepósitosToolStripMenuItem", f => UI.Control<ComboBox>(f, "cbDeposito").Items.Count > 2);
+                var frm = await UI.Abrir<frmVerDepositos>("verDepósitosToolStripMenuItem", f => UI.Control<ComboBox>(f, "cbDeposito").Items.Count > 2);
                 var cbDeposito = UI.Control<ComboBox>(frm, "cbDeposito");
                 Assert.Equal("TODOS", cbDeposito.Text);
                 frm.txtBuscar.Text = codigo;
@@ -196,7 +176,7 @@ namespace Lanrevan.Tests
             {
                 var (codigo, a, b) = await Preparar();
                 await Ingresar(codigo, "2", b);
-                var frm = await Abrir<frmVerStockTotal>("verStockTotalToolStripMenuItem", f => f.DataGridView1.DataSource != null);
+                var frm = await UI.Abrir<frmVerStockTotal>("verStockTotalToolStripMenuItem", f => f.DataGridView1.DataSource != null);
                 frm.txtBuscar.Text = codigo;
                 await Buscar(frm.btnBuscar, frm.DataGridView1);
                 var fila = Assert.Single((List<VistaDeposito>)frm.DataGridView1.DataSource);
@@ -212,7 +192,7 @@ namespace Lanrevan.Tests
             UI.Ejecutar(async () =>
             {
                 var (codigo, a, b) = await Preparar();
-                var frm = await Abrir<frmBuscarMovimientosDepositos>("verMovimientosDepósitosToolStripMenuItem", f => f.cbDeposito.Text == "TODOS");
+                var frm = await UI.Abrir<frmBuscarMovimientosDepositos>("verMovimientosDepósitosToolStripMenuItem", f => f.cbDeposito.Text == "TODOS");
                 Assert.Equal("TODOS", frm.cbDeposito.Text);
                 frm.txtProducto.Text = codigo;
                 await Buscar(frm.btnBuscar, frm.DataGridView1);

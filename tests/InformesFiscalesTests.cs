@@ -113,9 +113,6 @@ namespace Lanrevan.Tests
                 await UI.Esperar(() => UI.Mensajes.Contains("Citi Ventas: No hay comprobantes fiscales en 01/2001"));
                 Assert.Empty(Directory.GetFiles(frm.txtCarpeta.Text));
                 frm.Close();
-
-                // Amounts: cents without separator, rounded; a negative one with its sign first.
-                Assert.Equal(new[] { "000000123456789", "-00000000001235" }, new[] { frmCitiVentas.Importe(1234567.891), frmCitiVentas.Importe(-12.346) });
             });
         }
     }

@@ -19,22 +19,6 @@ namespace Lanrevan.Tests
     public class PreventasTests
     {
         /// <summary>
-        /// Lets queued clicks start, then waits for every handler and every dialog but Ver Preventas.
-        /// </summary>
-        private static async Task Listo()
-        {
-            await Task.Delay(50);
-            await UI.Esperar(() => !Application.OpenForms.OfType<Form>().Any(f => f.Visible && f.Modal && !(f is frmPreventas)));
-            await UI.Terminar();
-        }
-
-        private static Task Pulsar(Button boton)
-        {
-            UI.Publicar(() => boton.PerformClick());
-            return Listo();
-        }
-
-        /// <summary>
         /// A running 10% promotion limited to a quantity.
         /// </summary>
         private static async Task Promocion(Productos p, double cantidad)
@@ -66,7 +50,7 @@ namespace Lanrevan.Tests
             foreach (var p in productos)
                 await V.Escanear(frm, p);
             ajuste?.Invoke(frm);
-            await V.Pulsar(UI.Campo<Button>(frm, "btnPreventa"));
+            await UI.Pulsar(UI.Campo<Button>(frm, "btnPreventa"));
             await UI.Esperar(() => frm.IsDisposed);
             return await ApiDB.QueryFirstOrDefaultAsync<Preventas>("Select * from \"Preventas\" where \"Cliente\" = @Cod order by \"IdPreventas\" desc", new { Cod = cliente.CodCliente });
         }
@@ -94,7 +78,7 @@ namespace Lanrevan.Tests
             await Sesion.Iniciar();
             UI.Menu("verPreventasToolStripMenuItem");
             var frm = await UI.Formulario<frmPreventas>();
-            await Listo();
+            await UI.Hecho();
             return frm;
         }
 
@@ -108,10 +92,10 @@ namespace Lanrevan.Tests
             picker.txtBuscar.Text = cliente.CodCliente;
             await UI.Esperar(() => picker.dgvClientes.Rows.Count == 1);
             V.Disparar(picker.dgvClientes, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0));
-            await Listo();
+            await UI.Hecho();
             UI.Campo<ComboBox>(frm, "cbEstado").Text = estado;
             frm.btnBuscar.PerformClick();
-            await Listo();
+            await UI.Hecho();
         }
 
         /// <summary>
@@ -122,7 +106,7 @@ namespace Lanrevan.Tests
             UI.Publicar(() => frm.btnCargarVenta.PerformClick());
             var venta = await UI.Formulario<frmVentas>();
             await UI.Esperar(() => frm.IsDisposed && venta.lstItemsVenta.Count == lineas);
-            await V.Hecho();
+            await UI.Hecho();
             return venta;
         }
 
@@ -130,7 +114,7 @@ namespace Lanrevan.Tests
         {
             await V.AbrirPago(venta);
             V.Escribir(venta.TxtEfect, efectivo);
-            await V.Pulsar(venta.btnPagar);
+            await UI.Pulsar(venta.btnPagar);
             await UI.Esperar(() => venta.IsDisposed);
         }
 
@@ -138,7 +122,7 @@ namespace Lanrevan.Tests
         {
             var frm = await Abrir(p, c);
             UI.Preguntas.Enqueue(DialogResult.Yes);
-            await Pulsar(frm.btnAnular);
+            await UI.Pulsar(frm.btnAnular);
             await UI.Esperar(() => frm.IsDisposed);
             Assert.Contains("Eliminar: La Preventa se eliminado correctamente", UI.Mensajes);
             Assert.Null(await Leer(p));
@@ -152,7 +136,7 @@ namespace Lanrevan.Tests
         {
             var fila = frm.DataGridView1.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells[0].Value == id);
             V.Disparar(frm.DataGridView1, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, fila.Index));
-            await Listo();
+            await UI.Hecho();
             Assert.Equal(id.ToString(), UI.Campo<TextBox>(frm, "tbIdVenta").Text);
         }
 
@@ -190,7 +174,7 @@ namespace Lanrevan.Tests
                     desde.Value = DateTime.Today.AddDays(-1);
                     hasta.Value = DateTime.Today.AddDays(dias);
                     frm.btnBuscar.PerformClick();
-                    await Listo();
+                    await UI.Hecho();
                     Assert.Equal(dias == 0, ids().Contains(p1.IdPreventas));
                 }
                 await Buscar(frm, c1, "PREPARADO");
@@ -212,7 +196,7 @@ namespace Lanrevan.Tests
                 Assert.Matches(@"Redondeo\s+1\s+-0,40", texto);
                 Assert.Matches(@"Importe Total: \$\s+180,00", texto);
                 UI.Preguntas.Enqueue(DialogResult.Yes);
-                await Pulsar(frm.btnCambiarEstado);
+                await UI.Pulsar(frm.btnCambiarEstado);
                 Assert.Equal(("PREPARADO", false), (UI.Campo<TextBox>(frm, "tbEstado").Text, frm.btnCambiarEstado.Enabled));
                 Assert.Equal("PREPARADO", (await Leer(p1)).Estado);
                 frm.btnCerrarContenedor.PerformClick();
@@ -262,7 +246,7 @@ namespace Lanrevan.Tests
                 // Declined, nothing changes; confirmed, the quantities come back and the rows go.
                 var frm = await Abrir(p, c);
                 UI.Preguntas.Enqueue(DialogResult.No);
-                await Pulsar(frm.btnAnular);
+                await UI.Pulsar(frm.btnAnular);
                 Assert.Equal((false, 2), (frm.IsDisposed, (await Items(p)).Count));
                 frm.Close();
                 await Anular(p, c);

@@ -43,7 +43,7 @@ namespace Lanrevan.Tests
         {
             Directory.CreateDirectory(carpeta);
             var antes = Directory.GetFiles(carpeta);
-            await Pulsar(boton);
+            await UI.Pulsar(boton);
             string ruta = null, texto = "";
             await UI.Esperar(() => Directory.GetFiles(carpeta).Except(antes).Any(f => (texto = Salida("pdftotext", "-layout \"" + (ruta = f) + "\" -")).Contains(marca) && texto.Contains("Gracias por su compra")));
             return (ruta, texto);

@@ -127,6 +127,42 @@ namespace Lanrevan.Tests
             return Application.OpenForms.OfType<T>().Last(f => f.Visible);
         }
 
+        /// <summary>
+        /// Lets queued clicks start, then waits for every handler and the dialogs it opened (the
+        /// forms open before, such as a modal screen under test, stay open).
+        /// </summary>
+        public static async Task Hecho()
+        {
+            var abiertos = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+            await Task.Delay(50);
+            await Esperar(() => !Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Modal && !abiertos.Contains(f)));
+            await Terminar();
+        }
+
+        /// <summary>
+        /// Clicks a button (queued: its handler may open a modal dialog) and waits as Hecho does.
+        /// </summary>
+        public static Task Pulsar(Button boton)
+        {
+            Publicar(() => boton.PerformClick());
+            return Hecho();
+        }
+
+        /// <summary>
+        /// Opens a form from the main window's menu, in the admin's session, and waits until it has
+        /// loaded (cargado, where given, and its handlers).
+        /// </summary>
+        public static async Task<T> Abrir<T>(string menu, Func<T, bool> cargado = null) where T : Form
+        {
+            await Sesion.Iniciar();
+            Menu(menu);
+            var formulario = await Formulario<T>();
+            if (cargado != null)
+                await Esperar(() => cargado(formulario));
+            await Hecho();
+            return formulario;
+        }
+
         public static T Control<T>(Form formulario, string nombre) where T : System.Windows.Forms.Control
         {
             return (T)formulario.Controls.Find(nombre, true).Single();

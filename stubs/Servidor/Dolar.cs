@@ -1,7 +1,6 @@
 // Stand-in for the dollar-rate service that FuncionesApi.ObtenerDolar reads (frmInicio's automatic rate update), for
 // this machine. The rates are the ones in the file dolar.json beside the server ({"compra": 1000.5, "venta": 1050}),
-// which a user or a test sets; GET dolar answers them with the file's time as fechaActualizacion, or 503 while there
-// is no such file.
+// which a user or a test sets; GET dolar answers them, or 503 while there is no such file.
 using System.Text.Json;
 
 namespace Servidor;
@@ -19,8 +18,7 @@ public static class Dolar
             return Results.Json(new
             {
                 compra = doc.RootElement.GetProperty("compra").GetDouble(),
-                venta = doc.RootElement.GetProperty("venta").GetDouble(),
-                fechaActualizacion = File.GetLastWriteTime(ruta).ToString("yyyy-MM-ddTHH:mm:ss")
+                venta = doc.RootElement.GetProperty("venta").GetDouble()
             });
         });
     }
