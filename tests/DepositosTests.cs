@@ -33,10 +33,9 @@ namespace Lanrevan.Tests
 
         private static async Task AgregarDeposito(string nombre)
         {
-            int mensajes = UI.Mensajes.Count;
             UI.Entradas.Enqueue(nombre);
             UI.Menu("agregarDepósitoToolStripMenuItem");
-            await UI.Esperar(() => UI.Mensajes.Count > mensajes);
+            await UI.Hecho();
         }
 
         private static async Task Ingresar(string codigo, string cantidad, string deposito)

@@ -149,12 +149,14 @@ namespace Lanrevan.Tests
         }
 
         /// <summary>
-        /// Opens a form from the main window's menu, in the admin's session, and waits until it has
+        /// Opens a form from the main window's menu, in the admin's session, once the handlers started
+        /// before have ended (a modal form opened under one would hold it), and waits until it has
         /// loaded (cargado, where given, and its handlers).
         /// </summary>
         public static async Task<T> Abrir<T>(string menu, Func<T, bool> cargado = null) where T : Form
         {
             await Sesion.Iniciar();
+            await Terminar();
             Menu(menu);
             var formulario = await Formulario<T>();
             if (cargado != null)
