@@ -21,14 +21,17 @@ namespace Lanrevan
             Conn = new SQLiteConnection("Data Source=Datos.db;Version=3;New=False;Compress=True;");
         }
 
-        public static bool EjecutarSQL(string SQL)
+        public static bool EjecutarSQL(string SQL, params SQLiteParameter[] Parametros)
         {
             try
             {                
                 // The shared connection is opened and closed around each statement.
                 Conn.Open();
-                SQLiteCommand c = new SQLiteCommand(SQL,Conn);
-                c.ExecuteNonQuery();
+                using (SQLiteCommand c = new SQLiteCommand(SQL,Conn))
+                {
+                    c.Parameters.AddRange(Parametros);
+                    c.ExecuteNonQuery();
+                }
                 Conn.Close();
                 return true;
             }
@@ -178,6 +181,9 @@ namespace Lanrevan
                         }
                         else
                         {
+                            // Any other type: a number with a '.' separator whatever the current
+                            // culture, anything else (an enum's name, a Guid) quoted.
+                            v = Literal(propiedad, v);
                             if (CamposUpdate == "")
                             {
                                 CamposUpdate = n + " = " + v;
@@ -190,9 +196,11 @@ namespace Lanrevan
                     }
                 }
 
-                // The id value is written without quotes.
-                string SQL = "Update " + NombreTabla + " set " + CamposUpdate + " where " + NombreId + " = " + Id;
-                bool Respuesta = EjecutarSQL(SQL);
+                // Nothing but the id to write: there is nothing to change.
+                if (CamposUpdate == "") return true;
+                // The id value goes in as a parameter.
+                string SQL = "Update " + NombreTabla + " set " + CamposUpdate + " where " + NombreId + " = @Id";
+                bool Respuesta = EjecutarSQL(SQL, new SQLiteParameter("@Id", Id));
                 return Respuesta;
             }
             catch(Exception x)
@@ -235,8 +243,8 @@ namespace Lanrevan
                 }
                 else
                 {
-                    // A null value is still added, as an empty value (NULL for a date), so each
-                    // row lists as many values as there are columns.
+                    // A null value is still added, as an empty value (NULL for any type but
+                    // text), so each row lists as many values as there are columns.
                     GenerarCampoDatos(propiedad, propiedad.Name, "", NombreId);
                 }
             }
@@ -289,7 +297,7 @@ namespace Lanrevan
             }
             else if (Campos.PropertyType == typeof(double))
             {
-                decimal x = decimal.Parse(v);
+                double x = double.Parse(v);
                 // Always two decimals with a '.' separator whatever the current culture, so 3.456
                 // becomes 3.46.
                 IngresoCampo(n ,x.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), "Numero");
@@ -309,9 +317,22 @@ namespace Lanrevan
             }
             else
             {
-                // Any other type is written unquoted as its ToString text.
-                IngresoCampo(n, v, "Numero");
+                // Any other type: an empty value is a null one (InsertarDatosMasivo), a number goes
+                // with a '.' separator whatever the current culture, anything else is quoted.
+                IngresoCampo(n, v == "" ? "NULL" : Literal(Campos, v), "Numero");
             }
+        }
+
+        /// <summary>
+        /// The SQL text of a value of a type without a branch of its own, from its ToString text in
+        /// the current culture: a number (nullable ones too) with a '.' separator, else quoted.
+        /// </summary>
+        static string Literal(System.Reflection.PropertyInfo Propiedad, string v)
+        {
+            Type t = Nullable.GetUnderlyingType(Propiedad.PropertyType) ?? Propiedad.PropertyType;
+            if (t.IsPrimitive || t == typeof(decimal))
+                return Convert.ToString(Convert.ChangeType(v, t), System.Globalization.CultureInfo.InvariantCulture);
+            return "'" + v.Replace("'", "''") + "'";
         }
     }
 }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Dapper;
 using Lanrevan.ModelsDB;
 using SpreadsheetLight;
 using Xunit;
@@ -318,11 +319,14 @@ namespace Lanrevan.Tests
         {
             UI.Ejecutar(async () =>
             {
-                string codigo = Codigo("L");
+                string codigo = Codigo("L"), resto = Codigo("E");
                 await Alta(codigo, precio: 1234.5);
+                // Three sales of 0,1 out of 0,3 leave a stock whose text has an exponent (5,55E-17).
+                await Alta(resto, stock: 0.3 - 0.1 - 0.1 - 0.1);
                 await Sesion.Iniciar();
                 UI.Menu("subirProductosALaWebToolStripMenuItem");
                 await Mensaje("Actualizar: Tabla Productos actualizada correctamente en local");
+                Assert.Equal(0, FuncionesLocal.Conn.ExecuteScalar<double>("SELECT \"CantStock\" FROM \"Productos\" WHERE \"IdProducto\" = @resto", new { resto }));
 
                 var frm = await UI.Abrir<frmBuscarProductosLocal>("preciosLocalToolStripMenuItem");
                 frm.txtBuscar.Text = codigo.ToLower();
