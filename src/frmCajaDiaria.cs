@@ -40,6 +40,7 @@ namespace Lanrevan
             {
                 new frmMessageBox("Error", "Error en el cierra de caja anterior", "Error").ShowDialog();
                 this.Close();
+                return;
             }
 
             try
@@ -139,7 +140,8 @@ namespace Lanrevan
 
         private async void btnAgregarMov_Click(object sender, EventArgs e)
         {
-            if (txtDescripcion.Text == "")
+            // A movement needs its description and an amount that reads as a number.
+            if (txtDescripcion.Text == "" || !Double.TryParse(txtImporte.Text, out _))
                 return;
 
             DialogResult dialogResult = new frmMessageBox("Ingreso Registro a Caja", "Se va a realizar un " + cbMovimiento.Text + " a la caja " + cbTipo.Text + " de $" + txtImporte.Text + ". Es correcto?", "Pregunta").ShowDialog();

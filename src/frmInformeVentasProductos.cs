@@ -43,6 +43,8 @@ namespace Lanrevan
                 strSQL += " and (\"IdProducto\" ilike '%" + EscaparSQL(txtProducto.Text) + "%' OR \"Descripcion\" ILIKE '%" + EscaparSQL(txtProducto.Text) + "%')";
             }
 
+            // The lines of one sale come together, as the totals count a sale where its IdVenta changes.
+            strSQL += " order by \"IdVenta\", \"Id\"";
             var BusItemVentas = await ApiDB.QueryAsync<ItemVentas>(strSQL);
 
             strSQL = "Select * from \"Productos\"";

@@ -157,14 +157,21 @@ namespace Lanrevan
 
             //Buscamos el cliente            
             var itemCliente = await ApiDB.QueryFirstOrDefaultAsync<Clientes>("Select * from \"Clientes\" where \"CodCliente\" = '" + (busItemVenta.Cliente ?? "").Replace("'", "''") + "'");
-            // If no client matches, the client boxes keep whatever the previous preventa left in
-            // them.
+            // If no client matches, the client boxes are emptied, so none of the previous
+            // preventa's client stays in them.
             if ((itemCliente != null))
             {
                 tbCodCliente.Text = itemCliente.CodCliente;
                 tbDescCliente.Text = itemCliente.DescCliente;
                 tbFacturacion.Text = itemCliente.Facturacion;
                 tbTipoCliente.Text = itemCliente.TipoCliente;
+            }
+            else
+            {
+                tbCodCliente.Text = "";
+                tbDescCliente.Text = "";
+                tbFacturacion.Text = "";
+                tbTipoCliente.Text = "";
             }
 
             //Cargamos la cuadricula de los Items

@@ -568,7 +568,13 @@ namespace Lanrevan
                 await Funciones.Imprimir(lstItemsVenta, ItemDetalleVenta, ItemCliente, ItemCompAfip);
 
             }
-            catch (Exception ex) { Error = true; TipoError = "Error: " + ex.ToString(); }
+            catch (Exception ex)
+            {
+                Error = true; TipoError = "Error: " + ex.ToString();
+                // Dollar lines go back to their dollar prices (rebuilt from ImpOrig), so paying
+                // again converts them once.
+                AplicarItemsVenta();
+            }
         }
 
         /// <summary>

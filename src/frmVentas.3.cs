@@ -539,7 +539,7 @@ namespace Lanrevan
                 // Adding 0.01 before rounding to a whole number makes an exact .49 round up. For
                 // example, 123.40 becomes 123 with a rounding of -0.40, and 123.49 becomes 124
                 // with +0.51.
-                double redondeo = Math.Round(unitario + 0.01, 0, MidpointRounding.ToEven);
+                double redondeo = Math.Round(unitario + 0.01, 0, MidpointRounding.AwayFromZero);
                 TxtRedondeo.Text = string.Format("{0:N}", (redondeo - unitario));
                 TxtTotal.Text = string.Format("{0:N}", redondeo);
             }
@@ -897,10 +897,11 @@ namespace Lanrevan
             GroupMP.Visible = true;
             GroupMP.Location = new Point(258, 64);
             TxtEfect.Text = "0";
+            // The wallet holds a single amount. It is replaced on confirm, not added to, so the
+            // remainder offered is the one without it.
+            TxtMP.Text = "0";
             Resto();
             MImporte.Text = TxtResto.Text;
-            // The wallet holds a single amount. It is replaced on confirm, not added to.
-            TxtMP.Text = "0";
             MImporte.Select();
         }
         private void btnMpCancelar_Click(object sender, EventArgs e)

@@ -41,7 +41,7 @@ namespace Lanrevan
                     Productos ItemProductos = await ApiDB.QueryFirstOrDefaultAsync<Productos>("SELECT * FROM \"Productos\" WHERE \"CodigoBarras\" = '" + SqlLiteral(strBus) + "'");
                     if (ItemProductos != null) AgregarItemVenta(ItemProductos);
                 }
-                catch { }
+                catch (Exception ex) { new frmMessageBox("Error", "Error al buscar el producto: " + ex.Message, "Error").ShowDialog(); }
                 // The box is cleared whether or not the lookup worked, so the next scan starts
                 // empty.
                 txtCodBarras.Text = "";
@@ -211,7 +211,7 @@ namespace Lanrevan
             {
                 Error = true;
                 TipoError = "Error al calcular el total de la venta";
-
+                new frmMessageBox("Error", TipoError, "Error").ShowDialog();
                 return;
             }
             try
@@ -616,7 +616,9 @@ namespace Lanrevan
                 this.Enabled = true;
                 Error = true;
                 TipoError = "Error al generar la preventa: " + ex.Message;
-                
+                // Dollar lines go back to their dollar prices (rebuilt from ImpOrig), so a second
+                // try converts them once.
+                AplicarItemsVenta();
             }
             this.Enabled = true;
             // The screen closes only when no error was recorded. Otherwise it stays open and shows
@@ -643,101 +645,108 @@ namespace Lanrevan
             {
                 Error = true;
                 TipoError = "Error al calcular el total de la venta";
-
+                new frmMessageBox("Error", TipoError, "Error").ShowDialog();
                 return;
             }
-            Models.DetalleVenta ItemDetalleVenta = new Models.DetalleVenta();
-            ItemDetalleVenta.Fecha = DateTime.Now;
-            ItemDetalleVenta.Hora = DateTime.Now.ToString("HH:mm:ss");
-            ItemDetalleVenta.Total = dblTotal;
-            ItemDetalleVenta.Desc = double.Parse(TxtDesc.Text);
-            ItemDetalleVenta.Rec = double.Parse(TxtRec.Text);
-            ItemDetalleVenta.ImpDesc = double.Parse(ImpDesc1.Text);
-            ItemDetalleVenta.ImpRec = double.Parse(ImpRec1.Text);
-            ItemDetalleVenta.Redondeo = CheckRedo.Checked;
-            ItemDetalleVenta.ImpRedondeo = double.Parse(TxtRedondeo.Text);
-            ItemDetalleVenta.Observaciones = strObservaciones;
-
-            Numeradores BusRem = await ApiDB.QueryFirstOrDefaultAsync<Numeradores>("Select * from \"Numeradores\"");
-
-
-            BusRem.Remito = BusRem.Remito + 1;
-            await ApiDB.UpdateAsync<Numeradores>("\"Numeradores\"", "\"IdNumeradores\"", BusRem);
-
-
-
-            // The document type only tells the printout this is a quote. Numbering follows the
-            // same rules as a pre-sale.
-            ItemDetalleVenta.TipoComprobante = "Presupuesto";
-            ItemDetalleVenta.PuntoVenta = 0;
-            ItemDetalleVenta.NroComprobante = BusRem.Remito;
-            ItemDetalleVenta.CAE = "0";
-            ItemDetalleVenta.CAEVencimiento = "";
-            ItemDetalleVenta.strQR = "";
-
-            string strCuit = frmLogin.itemParametrosFiscales.Cuit;
-            strCuit = strCuit.Replace("-", "");
-            long lCuit = long.Parse(strCuit);
-            int iPtoVta = int.Parse(frmLogin.itemParametrosFiscales.PuntoVenta);
-            int CompTipo = 0;
-            int DocTipo = 0;
-            int CondicionIVAReceptor = 0;
-            double neto = dblTotal/1.21;
-
-            neto = Math.Round(neto, 2);
-            double iva = dblTotal - neto;
-            iva = Math.Round(iva, 2);
-            long longDoc = 1;
-            string NombreCliente = "";
-            if (ItemCliente != null)
+            try
             {
-                string strDoc = ItemCliente.Documento;
-                strDoc = strDoc.Replace("-", "");
+                Models.DetalleVenta ItemDetalleVenta = new Models.DetalleVenta();
+                ItemDetalleVenta.Fecha = DateTime.Now;
+                ItemDetalleVenta.Hora = DateTime.Now.ToString("HH:mm:ss");
+                ItemDetalleVenta.Total = dblTotal;
+                ItemDetalleVenta.Desc = double.Parse(TxtDesc.Text);
+                ItemDetalleVenta.Rec = double.Parse(TxtRec.Text);
+                ItemDetalleVenta.ImpDesc = double.Parse(ImpDesc1.Text);
+                ItemDetalleVenta.ImpRec = double.Parse(ImpRec1.Text);
+                ItemDetalleVenta.Redondeo = CheckRedo.Checked;
+                ItemDetalleVenta.ImpRedondeo = double.Parse(TxtRedondeo.Text);
+                ItemDetalleVenta.Observaciones = strObservaciones;
 
-                NombreCliente = ItemCliente.DescCliente;
+                Numeradores BusRem = await ApiDB.QueryFirstOrDefaultAsync<Numeradores>("Select * from \"Numeradores\"");
 
-                try
+
+                BusRem.Remito = BusRem.Remito + 1;
+                await ApiDB.UpdateAsync<Numeradores>("\"Numeradores\"", "\"IdNumeradores\"", BusRem);
+
+
+
+                // The document type only tells the printout this is a quote. Numbering follows the
+                // same rules as a pre-sale.
+                ItemDetalleVenta.TipoComprobante = "Presupuesto";
+                ItemDetalleVenta.PuntoVenta = 0;
+                ItemDetalleVenta.NroComprobante = BusRem.Remito;
+                ItemDetalleVenta.CAE = "0";
+                ItemDetalleVenta.CAEVencimiento = "";
+                ItemDetalleVenta.strQR = "";
+
+                string strCuit = frmLogin.itemParametrosFiscales.Cuit;
+                strCuit = strCuit.Replace("-", "");
+                long lCuit = long.Parse(strCuit);
+                int iPtoVta = int.Parse(frmLogin.itemParametrosFiscales.PuntoVenta);
+                int CompTipo = 0;
+                int DocTipo = 0;
+                int CondicionIVAReceptor = 0;
+                double neto = dblTotal/1.21;
+
+                neto = Math.Round(neto, 2);
+                double iva = dblTotal - neto;
+                iva = Math.Round(iva, 2);
+                long longDoc = 1;
+                string NombreCliente = "";
+                if (ItemCliente != null)
                 {
-                    longDoc = long.Parse(strDoc);
+                    string strDoc = ItemCliente.Documento;
+                    strDoc = strDoc.Replace("-", "");
+
+                    NombreCliente = ItemCliente.DescCliente;
+
+                    try
+                    {
+                        longDoc = long.Parse(strDoc);
+                    }
+                    catch (Exception)
+                    {
+                        longDoc = 1;
+                    }
                 }
-                catch (Exception)
+
+                Lanrevan.ModelsDB.CompAfip ItemCompAfip = new Lanrevan.ModelsDB.CompAfip();
+                // A quote is not linked to any pre-sale, so IdVenta is fixed at 1. It changes no stock
+                // and saves no rows; only the Remito counter is advanced.
+                ItemCompAfip.IdVenta = 1;
+                ItemCompAfip.Fecha = ItemDetalleVenta.Fecha.Date;
+                ItemCompAfip.Cuit = lCuit.ToString();
+                ItemCompAfip.TipoComp = CompTipo.ToString(); ;
+                ItemCompAfip.Neto = neto;
+                ItemCompAfip.Iva = iva;
+                ItemCompAfip.Total = dblTotal;
+                ItemCompAfip.CAE = ItemDetalleVenta.CAE;
+                ItemCompAfip.VencCAE = ItemDetalleVenta.CAEVencimiento;
+                ItemCompAfip.StrQR = ItemDetalleVenta.strQR;
+                ItemCompAfip.PuntoVta = ItemDetalleVenta.PuntoVenta.ToString();
+                ItemCompAfip.NumeroComp = ItemDetalleVenta.NroComprobante.ToString();
+                ItemCompAfip.TipoDoc = DocTipo.ToString();
+                ItemCompAfip.NumDoc = longDoc.ToString(); ;
+                ItemCompAfip.ApellidoyNombre = NombreCliente;
+                ItemCompAfip.CondicionIVAReceptor = CondicionIVAReceptor.ToString();
+                ItemCompAfip.Moneda = "PES";
+
+                // Dollar prices are printed in pesos at the sale rate, as the sale and the pre-sale do, but on a
+                // copy: the screen keeps its list as it is, and a later sale converts it once.
+                List<Models.ItemsVenta> lstImprimir = JsonConvert.DeserializeObject<List<Models.ItemsVenta>>(JsonConvert.SerializeObject(lstItemsVenta));
+                foreach (Models.ItemsVenta ItemVta in lstImprimir)
                 {
-                    longDoc = 1;
+                    if (ItemVta.Moneda == "DOL")
+                    {
+                        ItemVta.ImpUnit = Math.Round(ItemVta.ImpUnit * frmInicio.dblPrecioDolarVenta, 2);
+                    }
                 }
+                await Funciones.Imprimir(lstImprimir, ItemDetalleVenta, ItemCliente, ItemCompAfip);
             }
-
-            Lanrevan.ModelsDB.CompAfip ItemCompAfip = new Lanrevan.ModelsDB.CompAfip();
-            // A quote is not linked to any pre-sale, so IdVenta is fixed at 1. It changes no stock
-            // and saves no rows; only the Remito counter is advanced.
-            ItemCompAfip.IdVenta = 1;
-            ItemCompAfip.Fecha = ItemDetalleVenta.Fecha.Date;
-            ItemCompAfip.Cuit = lCuit.ToString();
-            ItemCompAfip.TipoComp = CompTipo.ToString(); ;
-            ItemCompAfip.Neto = neto;
-            ItemCompAfip.Iva = iva;
-            ItemCompAfip.Total = dblTotal;
-            ItemCompAfip.CAE = ItemDetalleVenta.CAE;
-            ItemCompAfip.VencCAE = ItemDetalleVenta.CAEVencimiento;
-            ItemCompAfip.StrQR = ItemDetalleVenta.strQR;
-            ItemCompAfip.PuntoVta = ItemDetalleVenta.PuntoVenta.ToString();
-            ItemCompAfip.NumeroComp = ItemDetalleVenta.NroComprobante.ToString();
-            ItemCompAfip.TipoDoc = DocTipo.ToString();
-            ItemCompAfip.NumDoc = longDoc.ToString(); ;
-            ItemCompAfip.ApellidoyNombre = NombreCliente;
-            ItemCompAfip.CondicionIVAReceptor = CondicionIVAReceptor.ToString();
-            ItemCompAfip.Moneda = "PES";
-
-            // Dollar prices are printed in pesos at the sale rate, as the sale and the pre-sale do, but on a
-            // copy: the screen keeps its list as it is, and a later sale converts it once.
-            List<Models.ItemsVenta> lstImprimir = JsonConvert.DeserializeObject<List<Models.ItemsVenta>>(JsonConvert.SerializeObject(lstItemsVenta));
-            foreach (Models.ItemsVenta ItemVta in lstImprimir)
+            catch (Exception ex)
             {
-                if (ItemVta.Moneda == "DOL")
-                {
-                    ItemVta.ImpUnit = Math.Round(ItemVta.ImpUnit * frmInicio.dblPrecioDolarVenta, 2);
-                }
+                new frmMessageBox("Error", "Error al generar el presupuesto: " + ex.Message, "Error").ShowDialog();
             }
-            await Funciones.Imprimir(lstImprimir, ItemDetalleVenta, ItemCliente, ItemCompAfip);
         }
 
         protected override void Dispose(bool disposing)

@@ -77,6 +77,11 @@ namespace Lanrevan.Tests
                 await UI.Esperar(() => Fila(frm, x => x.IdVenta == idVenta) != null);
                 await Movimiento(frm, "INGRESO", "Efectivo", "Ingreso " + marca, "200,50");
                 await Movimiento(frm, "EGRESO", "Banco", "Egreso " + marca, "50");
+                // Without an amount nothing is asked or written.
+                int mensajes = UI.Mensajes.Count;
+                UI.Campo<TextBox>(frm, "txtDescripcion").Text = "Sin importe " + marca;
+                await UI.Pulsar(frm.btnAgregarMov);
+                Assert.Equal(mensajes, UI.Mensajes.Count);
                 var abiertos = await Movimientos();
                 var caja = await CajaAbierta();
                 Assert.Equal(200.5, abiertos.Single(x => x.Descripcion == "Ingreso " + marca).Ingreso);

@@ -20,9 +20,9 @@ namespace Lanrevan.Tests
     {
         private static readonly string carpeta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 
-        private static async Task TipoFactura(string valor)
+        private static async Task Parametro(string nombre, string valor)
         {
-            FuncionesLocal.Conn.Execute("UPDATE \"Parametros\" SET \"Parametro\" = @Valor WHERE \"Nombre\" = 'TipoFactura'", new { Valor = valor });
+            FuncionesLocal.Conn.Execute("UPDATE \"Parametros\" SET \"Parametro\" = @Valor WHERE \"Nombre\" = @Nombre", new { Valor = valor, Nombre = nombre });
             await frmLogin.CargarParametros();
         }
 
@@ -57,7 +57,7 @@ namespace Lanrevan.Tests
                 var p = await NuevoProducto(1000, 10);
                 var cliente = await NuevoCliente();
                 var frm = await AbrirVenta();
-                await TipoFactura("Ticket");
+                await Parametro("TipoFactura", "Ticket");
                 try
                 {
                     // A quote and a pre-sale before the payment panel was ever used: no observation.
@@ -97,12 +97,29 @@ namespace Lanrevan.Tests
                     Assert.Contains("CAE: " + comp.CAE + " Vto.: " + comp.VencCAE, fiscal);
                     Assert.Contains("image", Salida("pdfimages", "-list \"" + ruta + "\""));
                     Assert.Empty(UI.Mensajes);
+
+                    // A printer that is gone: the quote and the pre-sale say so, and a dollar line keeps its dollar
+                    // price, so the pre-sale tried again stores it converted once.
+                    var d = await NuevoProducto(10, 5, moneda: "DOL");
+                    await ElegirCliente(frm, cliente);
+                    await Escanear(frm, d);
+                    await Parametro("Impresora", "NoExiste");
+                    await UI.Pulsar(UI.Campo<Button>(frm, "btnImpPresupuesto"));
+                    Assert.StartsWith("Error: Error al generar el presupuesto: ", UI.Mensajes.Single());
+                    await UI.Pulsar(UI.Campo<Button>(frm, "btnPreventa"));
+                    Assert.StartsWith("Error: Error al generar la preventa: ", UI.Mensajes.Last());
+                    Assert.Equal(10, Linea(frm, d).ImpUnit);
+                    await Parametro("Impresora", "Ticket");
+                    await Ticket(UI.Campo<Button>(frm, "btnPreventa"), d.Descripcion);
+                    await UI.Esperar(() => frm.IsDisposed);
+                    var item = (await ApiDB.QueryAsync<ItemPreventas>("Select * from \"ItemPreventas\" where \"IdPreventas\" = @Id", new { Id = (await Numeradores()).IdVenta })).Single();
+                    Assert.Equal(Math.Round(10 * frmInicio.dblPrecioDolarVenta, 2), item.PrecioVenta);
                 }
                 finally
                 {
-                    await TipoFactura("Factura");
+                    await Parametro("Impresora", "Ticket");
+                    await Parametro("TipoFactura", "Factura");
                 }
-                frm.Close();
             });
         }
     }

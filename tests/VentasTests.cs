@@ -473,6 +473,11 @@ namespace Lanrevan.Tests
                 frm.MImporte.Text = "250";
                 frm.btnMpIngresar.PerformClick();
                 Assert.Equal(("250", "750"), (frm.TxtMP.Text, frm.TxtResto.Text));
+                // The wallet's amount is replaced, so the whole remainder is offered and taken.
+                frm.btnMercadoPago.PerformClick();
+                Assert.Equal("1000", frm.MImporte.Text);
+                frm.btnMpIngresar.PerformClick();
+                Assert.Equal(("1000", "0"), (frm.TxtMP.Text, frm.TxtResto.Text));
 
                 await UI.Pulsar(frm.btnCuentaCorriente);
                 Assert.Equal("Atención: Para utilizar la Cuenta Corriente debe primero seleccionar el Cliente", UI.Mensajes.Last());
