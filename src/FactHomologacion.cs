@@ -80,7 +80,7 @@ namespace Lanrevan
                 det.CondicionIVAReceptorId = CondicionIVAReceptor;
                 det.CondicionIVAReceptorIdSpecified = true;
 
-                if (CbteTipo == 13 || CbteTipo == 3 || CbteTipo == 8)  //Si son ND o NC se debe agregar el campo de asociados a la factura
+                if (CbteTipo == 13 || CbteTipo == 3 || CbteTipo == 8 || CbteTipo == 12 || CbteTipo == 2 || CbteTipo == 7)  //Si son ND o NC se debe agregar el campo de asociados a la factura
                 {
                     var CompAso = new CbteAsoc();
                     CompAso.Cuit = Cuit.ToString();
@@ -183,23 +183,33 @@ namespace Lanrevan
                 return null;
             }
         }
+        /// <summary>
+        /// Stores the new ticket in the FactElectronica row, which is written first when the table
+        /// has none.
+        /// </summary>
         private static async void ActualizarCredenciales()
         {
             if (frmLogin.Paralelo)
             {
                 var FE = FuncionesLocal.Conn.QueryFirstOrDefault<Models.FactElectronicaLocal>("Select * from \"FactElectronica\"");
+                bool Nuevo = FE == null;
+                if (Nuevo) FE = new Models.FactElectronicaLocal();
                 FE.Sign = LoginClass.Sig;
                 FE.Token = LoginClass.Tok;
                 FE.Vencimiento = LoginClass.Vencimiento.ToString();
-                FuncionesLocal.ActualizarDatos(FE, "Id_FactElectronica", "FactElectronica");
+                if (Nuevo) FuncionesLocal.InsertarDatos(FE, "Id_FactElectronica", "FactElectronica");
+                else FuncionesLocal.ActualizarDatos(FE, "Id_FactElectronica", "FactElectronica");
             }
             else
             {
                 var FE = await ApiDB.QueryFirstOrDefaultAsync<FactElectronica>("Select * from \"FactElectronica\"");
+                bool Nuevo = FE == null;
+                if (Nuevo) FE = new FactElectronica();
                 FE.Sign = LoginClass.Sig;
                 FE.Token = LoginClass.Tok;
                 FE.Vencimiento = LoginClass.Vencimiento;
-                await ApiDB.UpdateAsync("FactElectronica", "Id_FactElectronica", FE);
+                if (Nuevo) await ApiDB.InsertAsync("FactElectronica", FE);
+                else await ApiDB.UpdateAsync("FactElectronica", "Id_FactElectronica", FE);
             }
         }
     }

@@ -731,6 +731,7 @@ namespace Lanrevan
                     qrCodeImage.Save(stream, ImageFormat.Png);
                     bitmapBytes = stream.ToArray();
                 }
+                qrCodeImage.Dispose();
 
                 // Convierte los bytes del Bitmap en un iText.IO.Image.ImageData
                 iText.IO.Image.ImageData iTextImageData = iText.IO.Image.ImageDataFactory.Create(bitmapBytes);

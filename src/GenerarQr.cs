@@ -76,6 +76,7 @@ namespace Lanrevan
                 qrBitmap.Save(ms, ImageFormat.Png);
                 imageBytes = ms.ToArray();
             }
+            qrBitmap.Dispose();
 
             // Convertir byte[] a ImageData
             ImageData imageData = ImageDataFactory.Create(imageBytes);

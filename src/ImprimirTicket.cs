@@ -462,6 +462,7 @@ namespace Lanrevan
                 ArribaAbajo += Separacion;
                 // The image is 100 x 100 starting at x 90, which centres it on x 140.
                 e.Graphics.DrawImage(qrImage, 90, ArribaAbajo += Separacion, 100, 100);
+                qrImage.Dispose();
                 Separacion = 12;
                 ArribaAbajo = ArribaAbajo + Separacion * 8;
 

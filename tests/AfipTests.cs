@@ -89,6 +89,8 @@ namespace Lanrevan.Tests
                 Assert.Equal(("1", "80", "20123456786", "1", (a + 1).ToString()), (fa.TipoComp, fa.TipoDoc, fa.NumDoc, fa.CondicionIVAReceptor, fa.NumeroComp));
                 frm.Close();
                 Assert.NotNull(await Facturar("Monotributo", 11, 96, 1, 100, 5)); // a Monotributo issuer: Factura C
+                // A debit note (Nota de Débito B) carries the invoice it adds to.
+                Assert.NotNull(await FactHomologacion.Facturar("Resp Inscripto", Emisor, 1, 7, 96, 1, 82.64, 17.36, 100, 6, n, 5));
 
                 // Facturación Local: the fiscal identity of Datos.db, the same CUIT and point of sale.
                 await Sesion.Ingresar(paralelo: true);
@@ -145,6 +147,15 @@ namespace Lanrevan.Tests
                     await Guardar(tok, sig, vence, local);
                     LoginClass.Vencimiento = DateTime.MinValue;
                     Assert.NotNull(await Facturar("Resp Inscripto", 6, 96, 1, 100, 5));
+
+                    // With no row yet, the ticket is stored in a new one.
+                    if (local)
+                        FuncionesLocal.Conn.Execute("DELETE FROM \"FactElectronica\"");
+                    else
+                        await ApiDB.QueryAsync<FactElectronica>("DELETE FROM \"FactElectronica\" RETURNING *");
+                    typeof(FactHomologacion).GetMethod("ActualizarCredenciales", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                    await UI.Terminar();
+                    Assert.Equal(tok, (await Guardadas()).Token);
                 }
                 finally
                 {
