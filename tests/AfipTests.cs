@@ -122,9 +122,7 @@ namespace Lanrevan.Tests
                     DateTime vence = LoginClass.Vencimiento;
 
                     // What FactHomologacion stores after a login, in FactElectronica (Datos.db in Facturación Local).
-                    // It is async void and reads the ticket after its first await: it must end before the ticket changes below.
-                    typeof(FactHomologacion).GetMethod("ActualizarCredenciales", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-                    await UI.Terminar();
+                    await ActualizarCredenciales();
                     var fe = await Guardadas();
                     Assert.Equal(tok, fe.Token);
                     Assert.Equal(sig, fe.Sign);
@@ -153,8 +151,7 @@ namespace Lanrevan.Tests
                         FuncionesLocal.Conn.Execute("DELETE FROM \"FactElectronica\"");
                     else
                         await ApiDB.QueryAsync<FactElectronica>("DELETE FROM \"FactElectronica\" RETURNING *");
-                    typeof(FactHomologacion).GetMethod("ActualizarCredenciales", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-                    await UI.Terminar();
+                    await ActualizarCredenciales();
                     Assert.Equal(tok, (await Guardadas()).Token);
                 }
                 finally
@@ -162,6 +159,14 @@ namespace Lanrevan.Tests
                     await Sesion.Ingresar();
                 }
             });
+        }
+
+        // FactHomologacion's store of the ticket after a login. It is async void and reads the ticket after its first
+        // await: it must end before the ticket changes.
+        static Task ActualizarCredenciales()
+        {
+            typeof(FactHomologacion).GetMethod("ActualizarCredenciales", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            return UI.Terminar();
         }
 
         static async Task<FactElectronica> Guardadas()
