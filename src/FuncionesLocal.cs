@@ -280,34 +280,34 @@ namespace Lanrevan
             return Respuesta;
         }
 
-        public static void GenerarCampoDatos(System.Reflection.PropertyInfo Campos, string n , string v, string NombreId)
+        public static void GenerarCampoDatos(System.Reflection.PropertyInfo Propiedad, string n , string v, string NombreId)
         {
             // The id property is never written to the column list.
             if(n == NombreId)
             {
 
             }
-            else if (Campos.PropertyType == typeof(string))
+            else if (Propiedad.PropertyType == typeof(string))
             {
                 IngresoCampo(n, v, "Texto");
             }
-            else if (Campos.PropertyType == typeof(int))
+            else if (Propiedad.PropertyType == typeof(int))
             {
                 IngresoCampo(n, v, "Numero");
             }
-            else if (Campos.PropertyType == typeof(double))
+            else if (Propiedad.PropertyType == typeof(double))
             {
                 double x = double.Parse(v);
                 // Always two decimals with a '.' separator whatever the current culture, so 3.456
                 // becomes 3.46.
                 IngresoCampo(n ,x.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), "Numero");
             }
-            else if (Campos.PropertyType == typeof(decimal))
+            else if (Propiedad.PropertyType == typeof(decimal))
             {
                 decimal x = decimal.Parse(v);
                 IngresoCampo(n, x.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), "Numero");
             }
-            else if (Campos.PropertyType == typeof(DateTime) || Campos.PropertyType == typeof(DateTime?))
+            else if (Propiedad.PropertyType == typeof(DateTime) || Propiedad.PropertyType == typeof(DateTime?))
             {
                 // An empty value is a null date (InsertarDatosMasivo), such as an open Caja's FechaCierre.
                 if (v == "") { IngresoCampo(n, "NULL", "Numero"); return; }
@@ -319,7 +319,7 @@ namespace Lanrevan
             {
                 // Any other type: an empty value is a null one (InsertarDatosMasivo), a number goes
                 // with a '.' separator whatever the current culture, anything else is quoted.
-                IngresoCampo(n, v == "" ? "NULL" : Literal(Campos, v), "Numero");
+                IngresoCampo(n, v == "" ? "NULL" : Literal(Propiedad, v), "Numero");
             }
         }
 
