@@ -226,20 +226,20 @@ namespace Lanrevan
         /// must yield its properties in that same order. An empty list returns false and runs
         /// nothing.
         /// </summary>
-        public static bool InsertarDatosMasivo(List<Object>Item, string NombreId, string NombreTabla)
+        public static bool InsertarDatosMasivo(List<Object>Items, string NombreId, string NombreTabla)
         {
-            if (Item.Count == 0) return false;
+            if (Items.Count == 0) return false;
             // The key is copied too, so the local rows keep the remote keys: Backup Local resumes
             // from the highest local key, and the other tables refer to Ventas by its key.
             NombreId = null;
 
             Datos = "";
             Campos = "";
-            foreach (var propiedad in Item[0].GetType().GetProperties())
+            foreach (var propiedad in Items[0].GetType().GetProperties())
             {
-                if (propiedad.GetValue(Item[0]) != null)
+                if (propiedad.GetValue(Items[0]) != null)
                 {
-                    GenerarCampoDatos(propiedad, propiedad.Name, propiedad.GetValue(Item[0]).ToString(), NombreId);
+                    GenerarCampoDatos(propiedad, propiedad.Name, propiedad.GetValue(Items[0]).ToString(), NombreId);
                 }
                 else
                 {
@@ -253,15 +253,15 @@ namespace Lanrevan
             Campos = "";
             Datos = "";
 
-            if (Item.Count > 1)
+            if (Items.Count > 1)
             {
-                for (int i = 1; i < Item.Count; i++)
+                for (int i = 1; i < Items.Count; i++)
                 {
-                    foreach (var propiedad in Item[i].GetType().GetProperties())
+                    foreach (var propiedad in Items[i].GetType().GetProperties())
                     {
-                        if (propiedad.GetValue(Item[i]) != null)
+                        if (propiedad.GetValue(Items[i]) != null)
                         {
-                            GenerarCampoDatos(propiedad, propiedad.Name, propiedad.GetValue(Item[i]).ToString(), NombreId);
+                            GenerarCampoDatos(propiedad, propiedad.Name, propiedad.GetValue(Items[i]).ToString(), NombreId);
                         }
                         else
                         {
