@@ -345,8 +345,7 @@ namespace Lanrevan
         /// </summary>
         private void dgvCaja_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            string COlName = dgvCaja.Columns[e.ColumnIndex].Name;
-            CajaSuma(COlName);
+            CajaSuma(dgvCaja.Columns[e.ColumnIndex].Name);
         }
 
         private async void btnInfoDia_Click(object sender, EventArgs e)
