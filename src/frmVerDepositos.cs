@@ -111,7 +111,7 @@ namespace Lanrevan
                 },
                 new InfoStock
                 {
-                    Tipo = $"Valor total del inventario (Costo × Stock)",
+                    Tipo = "Valor total del inventario (Costo × Stock)",
                     Informacion = string.Format("$ {0:N}", CostoTotal)
                 }
              ];
