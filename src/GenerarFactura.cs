@@ -122,7 +122,7 @@ namespace Lanrevan
             // the header row.
             if (lsVenta.Count > 20)
             {
-                cantPaginas = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(lsVenta.Count / 20.00)));
+                cantPaginas = Convert.ToInt32(Math.Ceiling(lsVenta.Count / 20.00));
             }
             else
             {
@@ -446,7 +446,7 @@ namespace Lanrevan
                 paragraphPto.SetFontColor(ColorConstants.BLACK);
                 doc.ShowTextAligned(paragraphPto, 450, 740, iText.Layout.Properties.TextAlignment.LEFT);
 
-                paragraphPto = new Paragraph(Convert.ToString(strNme));
+                paragraphPto = new Paragraph(strNme);
                 paragraphPto.SetFontSize(10);
                 paragraphPto.SetFontColor(ColorConstants.BLACK);
                 doc.ShowTextAligned(paragraphPto, 505, 740, iText.Layout.Properties.TextAlignment.LEFT);
