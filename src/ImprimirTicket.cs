@@ -263,8 +263,7 @@ namespace Lanrevan
                 string ImpDescuento;
                 if (CondVenta == "IVA Responsable Inscripto" || CondVenta == "Responsable Monotributo")
                 {
-                    double ImpIva = ImpDesc / 1.21;
-                    ImpDescuento = string.Format("{0:N}", ImpIva);
+                    ImpDescuento = string.Format("{0:N}", ImpDesc / 1.21);
                 }
                 else
                 {
@@ -287,8 +286,7 @@ namespace Lanrevan
                 string ImpRecargo;
                 if (CondVenta == "IVA Responsable Inscripto" || CondVenta == "Responsable Monotributo")
                 {
-                    double ImpIva = ImpRec / 1.21;
-                    ImpRecargo = string.Format("{0:N}", ImpIva);
+                    ImpRecargo = string.Format("{0:N}", ImpRec / 1.21);
                 }
                 else
                 {
@@ -308,8 +306,7 @@ namespace Lanrevan
                 string ImpDescuento;
                 if (CondVenta == "IVA Responsable Inscripto" || CondVenta == "Responsable Monotributo")
                 {
-                    double ImpIva = ImpDesc / 1.21;
-                    ImpDescuento = string.Format("{0:N}", ImpIva);
+                    ImpDescuento = string.Format("{0:N}", ImpDesc / 1.21);
                 }
                 else
                 {
@@ -327,8 +324,7 @@ namespace Lanrevan
                 string ImpRecargo;
                 if (CondVenta == "IVA Responsable Inscripto" || CondVenta == "Responsable Monotributo")
                 {
-                    double ImpIva = ImpRec / 1.21;
-                    ImpRecargo = string.Format("{0:N}", ImpIva);
+                    ImpRecargo = string.Format("{0:N}", ImpRec / 1.21);
                 }
                 else
                 {
@@ -348,8 +344,7 @@ namespace Lanrevan
 
                 if (CondVenta == "IVA Responsable Inscripto" || CondVenta == "Responsable Monotributo")
                 {
-                    double ImpIva = itemDetalleVenta.ImpRedondeo / 1.21;
-                    ImpRedondeo = string.Format("{0:N}", ImpIva);
+                    ImpRedondeo = string.Format("{0:N}", itemDetalleVenta.ImpRedondeo / 1.21);
                 }
                 else
                 {
