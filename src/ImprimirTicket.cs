@@ -359,10 +359,10 @@ namespace Lanrevan
 
 
             // Total is treated as including 21% VAT. For example, 1210.00 splits into a net
-            // 1000.00 in ImpIva21 and VAT of 210.00 in ImpIva21T.
+            // 1000.00 in ImpSubtotal and VAT of 210.00 in ImpIva21T.
             double ImReal = itemDetalleVenta.Total / 1.21;
             double ImpIva21Value = itemDetalleVenta.Total - ImReal;
-            string ImpIva21 = string.Format("{0:N}", ImReal);
+            string ImpSubtotal = string.Format("{0:N}", ImReal);
             string ImpIva21T = string.Format("{0:N}", ImpIva21Value);
 
             if (CondVenta == "IVA Responsable Inscripto" || CondVenta == "Responsable Monotributo")
@@ -370,7 +370,7 @@ namespace Lanrevan
                 ArribaAbajo = ArribaAbajo + Separacion + Separacion;
                 e.Graphics.DrawString("SUBTOTAL", TickeY, Brushes.Black, 0, ArribaAbajo);
                 formato.Alignment = StringAlignment.Far;
-                e.Graphics.DrawString(ImpIva21, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
+                e.Graphics.DrawString(ImpSubtotal, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
                 ArribaAbajo += Separacion;
                 e.Graphics.DrawString("IVA 21%", TickeY, Brushes.Black, 000, ArribaAbajo);
                 formato.Alignment = StringAlignment.Far;
