@@ -12,7 +12,7 @@ namespace Lanrevan
 {
     public class FactHomologacion
     {
-        private static LoginClass l = null;
+        private static LoginClass login = null;
         private static string url = FuncionesDB.Configuracion("UrlWsaa");
         public static async Task<ResultadoAFIP> Facturar(string TipoAfip, long Cuit, int PtoVenta, int CbteTipo, int DocTipo,
            long DocNro, double Neto, double IVA, double Total, int CbteTipoAnterior, long NroFactAnterior,
@@ -20,12 +20,12 @@ namespace Lanrevan
         {
             try
             {
-                if (l == null || LoginClass.Vencimiento < DateTime.Now.AddMinutes(0))
+                if (login == null || LoginClass.Vencimiento < DateTime.Now.AddMinutes(0))
                 {
                     string CertUrl = Application.StartupPath + @"\Certificado\certificado.pfx";
-                    l = new LoginClass("wsfe", url, CertUrl, "CERT_PASSWORD");
-                    l.hacerLogin();
-                    if (l.Token == null)
+                    login = new LoginClass("wsfe", url, CertUrl, "CERT_PASSWORD");
+                    login.hacerLogin();
+                    if (login.Token == null)
                     {
                         if (frmLogin.Paralelo)
                         {
@@ -50,8 +50,8 @@ namespace Lanrevan
                     }
                     else
                     {
-                        LoginClass.Tok = l.Token;
-                        LoginClass.Sig = l.Sign;
+                        LoginClass.Tok = login.Token;
+                        LoginClass.Sig = login.Sign;
                         ActualizarCredenciales();
                     }
                 }
@@ -63,7 +63,7 @@ namespace Lanrevan
 
                 var service = new Service();
                 service.Url = FuncionesDB.Configuracion("UrlWsfe");
-                service.ClientCertificates.Add(l.certificado);
+                service.ClientCertificates.Add(login.certificado);
 
                 var req = new FECAERequest();
                 var cab = new FECAECabRequest();
