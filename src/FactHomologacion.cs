@@ -13,7 +13,7 @@ namespace Lanrevan
     public class FactHomologacion
     {
         private static LoginClass login = null;
-        private static string url = FuncionesDB.Configuracion("UrlWsaa");
+        private static string urlWsaa = FuncionesDB.Configuracion("UrlWsaa");
         public static async Task<ResultadoAFIP> Facturar(string TipoAfip, long Cuit, int PtoVenta, int CbteTipo, int DocTipo,
            long DocNro, double Neto, double IVA, double Total, int CbteTipoAnterior, long NroFactAnterior,
            int CondicionIVAReceptor)
@@ -23,7 +23,7 @@ namespace Lanrevan
                 if (login == null || LoginClass.Vencimiento < DateTime.Now.AddMinutes(0))
                 {
                     string CertUrl = Application.StartupPath + @"\Certificado\certificado.pfx";
-                    login = new LoginClass("wsfe", url, CertUrl, "CERT_PASSWORD");
+                    login = new LoginClass("wsfe", urlWsaa, CertUrl, "CERT_PASSWORD");
                     login.hacerLogin();
                     if (login.Token == null)
                     {
