@@ -214,7 +214,7 @@ namespace Lanrevan
             string strIdProducto = dataGridView2.Rows[e.RowIndex].Cells[0].Value.ToString();
             Productos ItemProductos = await ApiDB.QueryFirstOrDefaultAsync<Productos>("Select * from \"Productos\" where \"IdProducto\" = '" + EscaparTexto(strIdProducto) + "'");
             AgregarItemVenta(ItemProductos);
-            TextBox3.Text = "";
+            txtBuscar.Text = "";
             // After adding, the search is cleared and the full list reloaded.
             await CargarListaProductos("");
             txtCodBarras.Select();
@@ -612,9 +612,9 @@ namespace Lanrevan
             importeformulario = double.Parse(TxtTotal.Text) - double.Parse(TxtEfect.Text) - double.Parse(TxtTarjeta.Text) - double.Parse(TxtMP.Text)- double.Parse(TxtCC.Text);
             TxtResto.Text = importeformulario.ToString();
         }
-        private async void TextBox3_TextChanged(object sender, EventArgs e)
+        private async void txtBuscar_TextChanged(object sender, EventArgs e)
         {
-            await CargarListaProductos(TextBox3.Text);
+            await CargarListaProductos(txtBuscar.Text);
         }
         private async void rb_CheckedChanged(object sender, EventArgs e)
         {
@@ -624,7 +624,7 @@ namespace Lanrevan
             if (boolPreventa)
                 return;
             await CargarListaProductos("");
-            TextBox3.Text = "";
+            txtBuscar.Text = "";
             lstItemsVenta.Clear();
             AplicarItemsVenta();
         }

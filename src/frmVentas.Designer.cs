@@ -26,7 +26,7 @@ namespace Lanrevan
             Label13 = new Label();
             txtCodBarras = new TextBox();
             Label4 = new Label();
-            TextBox3 = new TextBox();
+            txtBuscar = new TextBox();
             dataGridView2 = new DataGridView();
             DataGridView1 = new DataGridView();
             itemsVentaBindingSource = new BindingSource(components);
@@ -245,11 +245,11 @@ namespace Lanrevan
             Label4.Location = new Point(352, 116);
             Label4.Name = "Label4";
             Label4.Text = "Buscar producto:";
-            TextBox3.Location = new Point(472, 112);
-            TextBox3.Name = "TextBox3";
-            TextBox3.Size = new Size(284, 24);
-            TextBox3.TabIndex = 7;
-            TextBox3.TextChanged += TextBox3_TextChanged;
+            txtBuscar.Location = new Point(472, 112);
+            txtBuscar.Name = "txtBuscar";
+            txtBuscar.Size = new Size(284, 24);
+            txtBuscar.TabIndex = 7;
+            txtBuscar.TextChanged += txtBuscar_TextChanged;
             dataGridView2.AllowUserToAddRows = false;
             dataGridView2.AllowUserToDeleteRows = false;
             dataGridView2.BackgroundColor = Color.WhiteSmoke;
@@ -860,7 +860,7 @@ namespace Lanrevan
             Controls.Add(Label13);
             Controls.Add(txtCodBarras);
             Controls.Add(Label4);
-            Controls.Add(TextBox3);
+            Controls.Add(txtBuscar);
             Controls.Add(dataGridView2);
             Controls.Add(DataGridView1);
             Controls.Add(GroupBox4);

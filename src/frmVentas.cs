@@ -326,7 +326,7 @@ namespace Lanrevan
         internal Label Label2;
         internal DateTimePicker DateTimePicker1;
         internal Label Label1;
-        internal TextBox TextBox3;
+        internal TextBox txtBuscar;
         internal TextBox txtCliente;
         internal TextBox txtCodBarras;
         internal DataGridView DataGridView1;

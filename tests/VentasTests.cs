@@ -149,11 +149,11 @@ namespace Lanrevan.Tests
 
                 await Escanear(frm, a);
                 Assert.Equal("100,00", frm.TxtTotal.Text);
-                frm.TextBox3.Text = b.Descripcion;
+                frm.txtBuscar.Text = b.Descripcion;
                 await UI.Hecho();
                 Assert.Equal(b.IdProducto, lista.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
                 await Clic(lista, 0, 1, "OnCellDoubleClick");
-                Assert.Equal("", frm.TextBox3.Text);
+                Assert.Equal("", frm.txtBuscar.Text);
                 int fila = lista.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == c.IdProducto).Index;
                 await Clic(lista, fila, 1, "OnCellDoubleClick");
                 await Escanear(frm, a);
