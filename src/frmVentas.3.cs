@@ -200,18 +200,18 @@ namespace Lanrevan
                 }
                 lstProductosMostrar.Add(itemProdMost);
             }
-            dataGridView2.DataSource = lstProductosMostrar.OrderBy(x => x.Descripcion).ToList();
+            dgvProductos.DataSource = lstProductosMostrar.OrderBy(x => x.Descripcion).ToList();
 
             // Column 2 must be the price column, so this depends on the property order of
             // ProductosMostrar.
-            dataGridView2.Columns[2].DefaultCellStyle.Format = "c";
-            dataGridView2.AutoResizeColumns();
+            dgvProductos.Columns[2].DefaultCellStyle.Format = "c";
+            dgvProductos.AutoResizeColumns();
         }
-        private async void dataGridView2_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private async void dgvProductos_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // A header click has row index -1.
             if (e.RowIndex < 0) return;            
-            string strIdProducto = dataGridView2.Rows[e.RowIndex].Cells[0].Value.ToString();
+            string strIdProducto = dgvProductos.Rows[e.RowIndex].Cells[0].Value.ToString();
             Productos ItemProductos = await ApiDB.QueryFirstOrDefaultAsync<Productos>("Select * from \"Productos\" where \"IdProducto\" = '" + EscaparTexto(strIdProducto) + "'");
             AgregarItemVenta(ItemProductos);
             txtBuscar.Text = "";

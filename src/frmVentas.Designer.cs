@@ -27,7 +27,7 @@ namespace Lanrevan
             txtCodBarras = new TextBox();
             Label4 = new Label();
             txtBuscar = new TextBox();
-            dataGridView2 = new DataGridView();
+            dgvProductos = new DataGridView();
             DataGridView1 = new DataGridView();
             itemsVentaBindingSource = new BindingSource(components);
             codigoDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
@@ -126,7 +126,7 @@ namespace Lanrevan
             btnIngresarCtaCte = new Button();
             btnCancelarCtaCte = new Button();
             GroupBox1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)dataGridView2).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dgvProductos).BeginInit();
             ((System.ComponentModel.ISupportInitialize)DataGridView1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)itemsVentaBindingSource).BeginInit();
             GroupBox4.SuspendLayout();
@@ -250,19 +250,19 @@ namespace Lanrevan
             txtBuscar.Size = new Size(284, 24);
             txtBuscar.TabIndex = 7;
             txtBuscar.TextChanged += txtBuscar_TextChanged;
-            dataGridView2.AllowUserToAddRows = false;
-            dataGridView2.AllowUserToDeleteRows = false;
-            dataGridView2.BackgroundColor = Color.WhiteSmoke;
-            dataGridView2.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            dataGridView2.Location = new Point(12, 144);
-            dataGridView2.MultiSelect = false;
-            dataGridView2.Name = "dataGridView2";
-            dataGridView2.ReadOnly = true;
-            dataGridView2.RowHeadersVisible = false;
-            dataGridView2.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dataGridView2.Size = new Size(744, 256);
-            dataGridView2.TabIndex = 8;
-            dataGridView2.CellDoubleClick += dataGridView2_CellDoubleClick;
+            dgvProductos.AllowUserToAddRows = false;
+            dgvProductos.AllowUserToDeleteRows = false;
+            dgvProductos.BackgroundColor = Color.WhiteSmoke;
+            dgvProductos.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            dgvProductos.Location = new Point(12, 144);
+            dgvProductos.MultiSelect = false;
+            dgvProductos.Name = "dgvProductos";
+            dgvProductos.ReadOnly = true;
+            dgvProductos.RowHeadersVisible = false;
+            dgvProductos.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dgvProductos.Size = new Size(744, 256);
+            dgvProductos.TabIndex = 8;
+            dgvProductos.CellDoubleClick += dgvProductos_CellDoubleClick;
 
             itemsVentaBindingSource.DataSource = typeof(Lanrevan.Models.ItemsVenta);
             DataGridView1.AllowUserToAddRows = false;
@@ -861,7 +861,7 @@ namespace Lanrevan
             Controls.Add(txtCodBarras);
             Controls.Add(Label4);
             Controls.Add(txtBuscar);
-            Controls.Add(dataGridView2);
+            Controls.Add(dgvProductos);
             Controls.Add(DataGridView1);
             Controls.Add(GroupBox4);
             AutoScaleMode = AutoScaleMode.None;
@@ -876,7 +876,7 @@ namespace Lanrevan
             Load += frmVentas_Load;
             GroupBox1.ResumeLayout(false);
             GroupBox1.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)dataGridView2).EndInit();
+            ((System.ComponentModel.ISupportInitialize)dgvProductos).EndInit();
             ((System.ComponentModel.ISupportInitialize)DataGridView1).EndInit();
             ((System.ComponentModel.ISupportInitialize)itemsVentaBindingSource).EndInit();
             panel1.ResumeLayout(false);

@@ -334,7 +334,7 @@ namespace Lanrevan
         internal Label Label13;
         internal Label LblVendedor;
         internal ComboBox Vendedor;
-        private DataGridView dataGridView2;
+        private DataGridView dgvProductos;
         private BindingSource itemsVentaBindingSource;
         internal GroupBox GroupPagar;
         internal GroupBox GroupBox2;

@@ -145,7 +145,7 @@ namespace Lanrevan.Tests
                 var c = await NuevoProducto(50, 10);
                 var cliente = await NuevoCliente();
                 var frm = await AbrirVenta();
-                var lista = UI.Campo<DataGridView>(frm, "dataGridView2");
+                var lista = UI.Campo<DataGridView>(frm, "dgvProductos");
 
                 await Escanear(frm, a);
                 Assert.Equal("100,00", frm.TxtTotal.Text);
