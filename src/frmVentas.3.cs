@@ -432,9 +432,9 @@ namespace Lanrevan
             // call before it shows.
             itemsVentaBindingSource.DataSource = lstItemsVenta.ToList();
             Calcular();
-            DataGridView1.AutoResizeColumns();
-            DataGridView1.Columns[3].DefaultCellStyle.Format = "c";
-            DataGridView1.Columns[4].DefaultCellStyle.Format = "c";
+            dgvItems.AutoResizeColumns();
+            dgvItems.Columns[3].DefaultCellStyle.Format = "c";
+            dgvItems.Columns[4].DefaultCellStyle.Format = "c";
             txtCodBarras.Select();
         }
         private void Calcular()
@@ -639,7 +639,7 @@ namespace Lanrevan
             Calcular();
         }
 
-        private async void DataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
+        private async void dgvItems_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0) return;
 

@@ -329,7 +329,7 @@ namespace Lanrevan
         internal TextBox txtBuscar;
         internal TextBox txtCliente;
         internal TextBox txtCodBarras;
-        internal DataGridView DataGridView1;
+        internal DataGridView dgvItems;
         internal Label FactFiscal;
         internal Label Label13;
         internal Label LblVendedor;

@@ -268,7 +268,7 @@ namespace Lanrevan.Tests
                 // Three loaded, one sold: the other two return to stock and to the promotion.
                 var venta = await Cargar(await Abrir(p, c), 1);
                 UI.Entradas.Enqueue("1");
-                await V.Clic(venta.DataGridView1, 0, 2);
+                await V.Clic(venta.dgvItems, 0, 2);
                 Assert.Equal("45,00", venta.TxtTotal.Text);
                 await Cobrar(venta, "45");
                 Assert.Null(await Leer(p));

@@ -35,7 +35,7 @@ namespace Lanrevan.Tests
             Assert.Equal((false, mayoristaYCuenta, mayoristaYCuenta), (frm.rbCosto.Enabled, frm.rbMayorista.Enabled, frm.btnCuentaCorriente.Enabled));
             await VentasTests.Escanear(frm, p);
             UI.Entradas.Enqueue("1");
-            await VentasTests.Clic(frm.DataGridView1, 0, 3);
+            await VentasTests.Clic(frm.dgvItems, 0, 3);
             Assert.Equal((1, 100.0), (UI.Entradas.Count, VentasTests.Linea(frm, p).ImpOrig));
             UI.Entradas.Clear();
             frm.Close();

@@ -159,17 +159,17 @@ namespace Lanrevan.Tests
                 await Escanear(frm, a);
                 Assert.Equal(new[] { a.IdProducto, b.IdProducto, c.IdProducto }, frm.lstItemsVenta.Select(x => x.Codigo));
                 Assert.Equal(2, Linea(frm, a).Cantidad);
-                Assert.Equal(100d.ToString("c"), frm.DataGridView1.Rows[0].Cells[3].FormattedValue);
+                Assert.Equal(100d.ToString("c"), frm.dgvItems.Rows[0].Cells[3].FormattedValue);
 
                 // Line edits through the grid: quantity, price, discount and surcharge of b; c deleted.
                 foreach (var (columna, valor) in new[] { (2, "3"), (3, "250"), (5, "10"), (6, "20") })
                 {
                     UI.Entradas.Enqueue(valor);
-                    await Clic(frm.DataGridView1, 1, columna);
+                    await Clic(frm.dgvItems, 1, columna);
                 }
                 var lb = Linea(frm, b);
                 Assert.Equal(new double[] { 3, 250, 10, 20, 270 }, new[] { lb.Cantidad, lb.ImpOrig, lb.Descuento, lb.Recargo, Math.Round(lb.ImpUnit, 6) });
-                await Clic(frm.DataGridView1, 2, 7);
+                await Clic(frm.dgvItems, 2, 7);
                 Assert.Null(Linea(frm, c));
                 Assert.Equal(("1.010,00", "5"), (frm.TxtSubTot.Text, frm.TxtCantidad.Text));
                 Escribir(frm.TxtDesc, "10");
@@ -415,7 +415,7 @@ namespace Lanrevan.Tests
                     // A quantity above the stock is refused in the grid; a second scan within it is taken.
                     await Escanear(frm, m);
                     UI.Entradas.Enqueue("5");
-                    await Clic(frm.DataGridView1, 0, 2);
+                    await Clic(frm.dgvItems, 0, 2);
                     Assert.Equal(1, Linea(frm, m).Cantidad);
                     Assert.Equal(3, UI.Mensajes.Count);
                     await Escanear(frm, m);
