@@ -938,7 +938,7 @@ namespace Lanrevan
             Resto();
         }
 
-        private void DataGridView3_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void dgvPagos_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex > -1)
             {

@@ -600,7 +600,7 @@ namespace Lanrevan
             dgvPagos.ReadOnly = true;
             dgvPagos.RowHeadersVisible = false;
             dgvPagos.Size = new Size(338, 170);
-            dgvPagos.CellClick += DataGridView3_CellClick;
+            dgvPagos.CellClick += dgvPagos_CellClick;
             DataGridViewTextBoxColumn1.HeaderText = "Tipo";
             DataGridViewTextBoxColumn1.Name = "DataGridViewTextBoxColumn1";
             DataGridViewTextBoxColumn1.Width = 90;
