@@ -195,7 +195,7 @@ namespace Lanrevan
             {
                 // Single quotes in the code are doubled to keep the SQL literal intact. An item
                 // whose product is not found is not stock-checked and does not block the sale.
-                Lanrevan.ModelsDB.Productos BusProducto = await ApiDB.QueryFirstOrDefaultAsync<Lanrevan.ModelsDB.Productos>("Select * from \"Productos\" where \"IdProducto\" = '" + (Convert.ToString(item.Codigo) ?? "").Replace("'", "''") + "'");
+                Lanrevan.ModelsDB.Productos BusProducto = await ApiDB.QueryFirstOrDefaultAsync<Lanrevan.ModelsDB.Productos>("Select * from \"Productos\" where \"IdProducto\" = '" + (item.Codigo ?? "").Replace("'", "''") + "'");
                 if (BusProducto != null)
                 {
                     bool resp = await ControlStock(BusProducto, item.Cantidad);
