@@ -27,8 +27,8 @@ namespace Lanrevan
 
             string strSQL = "Select * from \"VistaPreventa\"";
             //Mostramos el listado
-            var BusProductos = await ApiDB.QueryAsync<VistaPreventa>(strSQL);
-            DataGridView1.DataSource = BusProductos.ToList();
+            var BusPreventas = await ApiDB.QueryAsync<VistaPreventa>(strSQL);
+            DataGridView1.DataSource = BusPreventas.ToList();
             FormatoDGV();
 
             dtDesde.Value = DateTime.Now.AddYears(-1);
@@ -77,8 +77,8 @@ namespace Lanrevan
             }
 
             //Mostramos el listado
-            var BusProductos = await ApiDB.QueryAsync<VistaPreventa>(strSQL);
-            DataGridView1.DataSource = BusProductos.ToList();
+            var BusPreventas = await ApiDB.QueryAsync<VistaPreventa>(strSQL);
+            DataGridView1.DataSource = BusPreventas.ToList();
             FormatoDGV();
         }
 
