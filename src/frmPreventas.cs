@@ -128,8 +128,7 @@ namespace Lanrevan
 
             intIdVenta = intIdV;
 
-            var tmpFecha = busItemVenta.Fecha;
-            tbFecha.Text = tmpFecha.Date.ToString("dd/MM/yyyy");
+            tbFecha.Text = busItemVenta.Fecha.Date.ToString("dd/MM/yyyy");
             tbHora.Text = busItemVenta.Hora;
             tbSubtotal.Text = "$ " + string.Format("{0:N}", busItemVenta.SubTotal);
             tbDescuento.Text = string.Format("{0:N}", busItemVenta.Descuento) + " %";
