@@ -369,8 +369,8 @@ namespace Lanrevan
                 // The comparison uses LOWER on both sides, so "Bebidas" and "bebidas" count as
                 // duplicates. Single quotes are doubled so the name stays inside the SQL literal:
                 // D'Oro becomes 'D''Oro'.
-                List<Categorias> BusTipoClientes = await ApiDB.QueryAsync<Categorias>($"SELECT * FROM \"Categorias\" WHERE LOWER(\"Descripcion\") = LOWER('{frmInputBox.Respuesta.Replace("'", "''")}')");
-                if (BusTipoClientes.Count > 0)
+                List<Categorias> BusCategorias = await ApiDB.QueryAsync<Categorias>($"SELECT * FROM \"Categorias\" WHERE LOWER(\"Descripcion\") = LOWER('{frmInputBox.Respuesta.Replace("'", "''")}')");
+                if (BusCategorias.Count > 0)
                 {
                     new frmMessageBox("Error", "La catogoria ingresada ya existe", "Error").ShowDialog();
                     return;
@@ -610,8 +610,8 @@ namespace Lanrevan
             {
                 // The same case-insensitive duplicate test as for categories, here against
                 // Depositos.
-                List<Depositos> BusTipoClientes = await ApiDB.QueryAsync<Depositos>($"SELECT * FROM \"Depositos\" WHERE LOWER(\"Descripcion\") = LOWER('{frmInputBox.Respuesta.Replace("'", "''")}')");
-                if (BusTipoClientes.Count > 0)
+                List<Depositos> BusDepositos = await ApiDB.QueryAsync<Depositos>($"SELECT * FROM \"Depositos\" WHERE LOWER(\"Descripcion\") = LOWER('{frmInputBox.Respuesta.Replace("'", "''")}')");
+                if (BusDepositos.Count > 0)
                 {
                     new frmMessageBox("Error", "El nombre de depósito ingresado ya existe", "Error").ShowDialog();
                     return;
