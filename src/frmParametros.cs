@@ -575,10 +575,10 @@ namespace Lanrevan
             {
                 if (frmInputBox.Respuesta != "")
                 {
-                    Observaciones nvoTarjeta = new Observaciones();
-                    nvoTarjeta.Descripcion = frmInputBox.Respuesta;
+                    Observaciones nvaObservacion = new Observaciones();
+                    nvaObservacion.Descripcion = frmInputBox.Respuesta;
 
-                    await ApiDB.InsertAsync<Observaciones>("\"Observaciones\"", nvoTarjeta);
+                    await ApiDB.InsertAsync<Observaciones>("\"Observaciones\"", nvaObservacion);
                     CargarObs();
                 }
             }
