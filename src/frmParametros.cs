@@ -500,7 +500,7 @@ namespace Lanrevan
                     nvoTarjeta.C12 = "0";
                     nvoTarjeta.C18 = "0";
                     nvoTarjeta.C24 = "0";
-                    int resp = await ApiDB.InsertAsync<TarjetasCredito>("\"TarjetasCredito\"", nvoTarjeta);
+                    await ApiDB.InsertAsync<TarjetasCredito>("\"TarjetasCredito\"", nvoTarjeta);
                     CargarTC();
                 }
             }
