@@ -288,7 +288,7 @@ namespace Lanrevan
             // everything else goes remote.
             foreach (var item in lstParametros)
             {
-                if (controles.TryGetValue(item.Nombre, out var textBox))
+                if (controles.TryGetValue(item.Nombre, out var valor))
                 {
                     // These four are per-machine settings, stored only in the local table and
                     // written even when unchanged. A name missing from the local table is skipped
@@ -298,7 +298,7 @@ namespace Lanrevan
                         var itemParametroLocal = lstParametrosLocal.FirstOrDefault(x => x.Nombre == item.Nombre);
                         if(itemParametroLocal != null)
                         {
-                            itemParametroLocal.Parametro = textBox;
+                            itemParametroLocal.Parametro = valor;
                             FuncionesLocal.ActualizarDatos(itemParametroLocal, "IdParametros", "Parametros");
                         }
                     }
@@ -315,7 +315,7 @@ namespace Lanrevan
                             var itemParametroLocal = lstParametrosLocal.FirstOrDefault(x => x.Nombre == item.Nombre);
                             if (itemParametroLocal != null)
                             {
-                                itemParametroLocal.Parametro = textBox;
+                                itemParametroLocal.Parametro = valor;
                                 FuncionesLocal.ActualizarDatos(itemParametroLocal, "IdParametros", "Parametros");
                             }
                         }
@@ -323,18 +323,18 @@ namespace Lanrevan
                         {
                             // Remote rows are updated only when the text differs, which saves a
                             // round trip per unchanged setting.
-                            if (textBox != item.Parametro)
+                            if (valor != item.Parametro)
                             {
-                                item.Parametro = textBox;
+                                item.Parametro = valor;
                                 await ApiDB.UpdateAsync<Parametros>("\"Parametros\"", "\"IdParametros\"", item);
                             }
                         }
                     }
                     else
                     {
-                        if (textBox != item.Parametro)
+                        if (valor != item.Parametro)
                         {
-                            item.Parametro = textBox;
+                            item.Parametro = valor;
                             await ApiDB.UpdateAsync<Parametros>("\"Parametros\"", "\"IdParametros\"", item);
                         }
                     }
