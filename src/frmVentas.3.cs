@@ -439,7 +439,7 @@ namespace Lanrevan
         }
         private void Calcular()
         {
-            double unitario = 0;
+            double total = 0;
             double cantidad = 0;
             foreach (ItemsVenta item in lstItemsVenta)
             {
@@ -462,11 +462,11 @@ namespace Lanrevan
                     // decimals. Other currencies are added as they are.
                     item.ImpTotal = Math.Round(item.ImpTotal * frmInicio.dblPrecioDolarVenta, 2);
                 }
-                unitario += item.ImpTotal;
+                total += item.ImpTotal;
                 cantidad += item.Cantidad;
             }
             // The subtotal is shown before the overall adjustments below.
-            TxtSubTot.Text = string.Format("{0:N}", unitario);
+            TxtSubTot.Text = string.Format("{0:N}", total);
             TxtCantidad.Text = cantidad.ToString();
             if (TxtDesc.Text != "")
             {
@@ -483,7 +483,7 @@ namespace Lanrevan
                 // Overall adjustments run in a fixed order: percentage discount, percentage
                 // surcharge, fixed discount, fixed surcharge. For example, 1000 with 10% off gives
                 // 900, then 5% extra gives 945, then minus 45 gives 900.
-                unitario = unitario - ((unitario * desc) / 100);
+                total = total - ((total * desc) / 100);
             }
             else
                 TxtDesc.Text = "0";
@@ -498,7 +498,7 @@ namespace Lanrevan
                 {
                     TxtRec.Text = "0";
                 }
-                unitario = unitario + ((unitario * rec) / 100);
+                total = total + ((total * rec) / 100);
             }
             else
                 TxtRec.Text = "0";
@@ -514,7 +514,7 @@ namespace Lanrevan
                 {
                     ImpDesc1.Text = "0";
                 }
-                unitario = unitario - impdesc;
+                total = total - impdesc;
             }
             else
                 ImpDesc1.Text = "0";
@@ -530,7 +530,7 @@ namespace Lanrevan
                 {
                     ImpRec1.Text = "0";
                 }
-                unitario = unitario + imprec;
+                total = total + imprec;
             }
             else
                 ImpRec1.Text = "0";
@@ -539,14 +539,14 @@ namespace Lanrevan
                 // Adding 0.01 before rounding to a whole number makes an exact .49 round up. For
                 // example, 123.40 becomes 123 with a rounding of -0.40, and 123.49 becomes 124
                 // with +0.51.
-                double redondeo = Math.Round(unitario + 0.01, 0, MidpointRounding.AwayFromZero);
-                TxtRedondeo.Text = string.Format("{0:N}", (redondeo - unitario));
+                double redondeo = Math.Round(total + 0.01, 0, MidpointRounding.AwayFromZero);
+                TxtRedondeo.Text = string.Format("{0:N}", (redondeo - total));
                 TxtTotal.Text = string.Format("{0:N}", redondeo);
             }
             else
             {
                 TxtRedondeo.Text = "0";
-                TxtTotal.Text = string.Format("{0:N}", unitario);
+                TxtTotal.Text = string.Format("{0:N}", total);
             }
             // The remaining amount is only recomputed while the payment panel is shown.
             if (GroupPagar.Visible)
