@@ -171,13 +171,13 @@ namespace Lanrevan
 
         private void btnIngresarCtaCte_Click(object sender, EventArgs e)
         {
-            double dblResto;
+            double dblImporte;
             // A value that is not a number keeps the panel open and leaves the account amount
             // unchanged.
-            bool bResto = double.TryParse(txtImporteCtaCte.Text, out dblResto);
-            if (bResto)
+            bool bImporte = double.TryParse(txtImporteCtaCte.Text, out dblImporte);
+            if (bImporte)
             {
-                TxtCC.Text = dblResto.ToString();
+                TxtCC.Text = dblImporte.ToString();
             }
             else
             {
