@@ -7,7 +7,7 @@ namespace Lanrevan
 {
     /// <summary>
     /// A client's account: its movements and balance, and the payments it makes. The balance is
-    /// worked out as the sale does (frmVentas.2.cs): Ingreso adds, anything else (a sale on
+    /// worked out as the sale does (frmVentas.PagarVenta.cs): Ingreso adds, anything else (a sale on
     /// account is "Egreso") subtracts, so a client who owes shows a negative balance.
     /// </summary>
     public partial class frmClientesCtaCte : Form

@@ -12,7 +12,7 @@ namespace Lanrevan.Tests
 {
     /// <summary>
     /// AFIP's electronic invoice (J6) through Nueva Venta, and FactHomologacion.Facturar with the arguments
-    /// PagarVenta computes (frmVentas.2.cs), against the AFIP stand-in (WSAA and WSFEv1).
+    /// PagarVenta computes (frmVentas.PagarVenta.cs), against the AFIP stand-in (WSAA and WSFEv1).
     /// </summary>
     public class AfipTests
     {

@@ -1,6 +1,6 @@
 // Stand-in for the iText library: only the calls made by GenerarFactura.cs and GenerarQr.cs,
 // written for this project, handing on to PdfPig. This file: namespaces that the program
-// imports (frmVentas.2.cs) but takes nothing from; each holds one placeholder type so the
+// imports (frmVentas.PagarVenta.cs) but takes nothing from; each holds one placeholder type so the
 // using directives resolve.
 
 namespace iText.Kernel.Events
