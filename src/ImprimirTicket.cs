@@ -44,7 +44,7 @@ namespace Lanrevan
         /// </summary>
         private static void Pd_PrintPage(object sender, PrintPageEventArgs e)
         {
-            Font TickeY = new Font("Terminal", 9);
+            Font FuenteTicket = new Font("Terminal", 9);
             int ArribaAbajo = 0;
             // ArribaAbajo is advanced before each line by the "+=" inside the call. Lines are 12
             // units apart in the header and 16 from the items on.
@@ -53,13 +53,13 @@ namespace Lanrevan
 
             StringFormat formato = new StringFormat();
 
-            e.Graphics.DrawString(frmLogin.itemParametrosFiscales.NombreFantasia, TickeY, Brushes.Black, 00, ArribaAbajo += Separacion);
-            e.Graphics.DrawString(frmLogin.itemParametrosFiscales.Nombre, TickeY, Brushes.Black, 0, ArribaAbajo += Separacion);
-            e.Graphics.DrawString(frmLogin.itemParametrosFiscales.Direccion, TickeY, Brushes.Black, 0, ArribaAbajo += Separacion);
-            e.Graphics.DrawString(frmLogin.itemParametrosFiscales.Localidad, TickeY, Brushes.Black, 0, ArribaAbajo += Separacion);
-            e.Graphics.DrawString("CUIT Nro: " + frmLogin.itemParametrosFiscales.Cuit, TickeY, Brushes.Black, 0, ArribaAbajo += Separacion);
-            e.Graphics.DrawString("Ing. Brutos Nro: " + frmLogin.itemParametrosFiscales.IIBB, TickeY, Brushes.Black, 0, ArribaAbajo += Separacion); ;
-            e.Graphics.DrawString("Inicio de Actividades: " + frmLogin.itemParametrosFiscales.InicioActividad, TickeY, Brushes.Black, 0, ArribaAbajo += Separacion);
+            e.Graphics.DrawString(frmLogin.itemParametrosFiscales.NombreFantasia, FuenteTicket, Brushes.Black, 00, ArribaAbajo += Separacion);
+            e.Graphics.DrawString(frmLogin.itemParametrosFiscales.Nombre, FuenteTicket, Brushes.Black, 0, ArribaAbajo += Separacion);
+            e.Graphics.DrawString(frmLogin.itemParametrosFiscales.Direccion, FuenteTicket, Brushes.Black, 0, ArribaAbajo += Separacion);
+            e.Graphics.DrawString(frmLogin.itemParametrosFiscales.Localidad, FuenteTicket, Brushes.Black, 0, ArribaAbajo += Separacion);
+            e.Graphics.DrawString("CUIT Nro: " + frmLogin.itemParametrosFiscales.Cuit, FuenteTicket, Brushes.Black, 0, ArribaAbajo += Separacion);
+            e.Graphics.DrawString("Ing. Brutos Nro: " + frmLogin.itemParametrosFiscales.IIBB, FuenteTicket, Brushes.Black, 0, ArribaAbajo += Separacion); ;
+            e.Graphics.DrawString("Inicio de Actividades: " + frmLogin.itemParametrosFiscales.InicioActividad, FuenteTicket, Brushes.Black, 0, ArribaAbajo += Separacion);
 
             string TipoRegimen = frmLogin.itemParametrosFiscales.TipoRegimen;
             string CondVenta = "Cons Final";
@@ -67,123 +67,123 @@ namespace Lanrevan
             // the voucher type block, so itemCompAfip is not read.
             if (itemDetalleVenta.TipoComprobante == "Manual" || itemDetalleVenta.TipoComprobante == "Presupuesto")
             {
-                TickeY = new Font("Terminal", 12, FontStyle.Regular);
+                FuenteTicket = new Font("Terminal", 12, FontStyle.Regular);
                 formato.Alignment = StringAlignment.Center;
                 // The extra 5 units before and after the larger title keep the 12-point text clear
                 // of the lines next to it.
                 ArribaAbajo += 5;
-                e.Graphics.DrawString(itemDetalleVenta.TipoComprobante == "Manual" ? "REMITO" : "PRESUPUESTO", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                e.Graphics.DrawString(itemDetalleVenta.TipoComprobante == "Manual" ? "REMITO" : "PRESUPUESTO", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
 
-                TickeY = new Font("Terminal", 9, FontStyle.Regular);
+                FuenteTicket = new Font("Terminal", 9, FontStyle.Regular);
                 ArribaAbajo += 5;
-                e.Graphics.DrawString("Original", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                e.Graphics.DrawString("Original", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
             }
             else
             {
 
                 if (TipoRegimen == "Monotributo")
                 {
-                    e.Graphics.DrawString("IVA MONOTRIBUTISTA", TickeY, Brushes.Black, 00, ArribaAbajo += Separacion);
-                    e.Graphics.DrawString("A CONSUMIDOR FINAL", TickeY, Brushes.Black, 00, ArribaAbajo += Separacion);
+                    e.Graphics.DrawString("IVA MONOTRIBUTISTA", FuenteTicket, Brushes.Black, 00, ArribaAbajo += Separacion);
+                    e.Graphics.DrawString("A CONSUMIDOR FINAL", FuenteTicket, Brushes.Black, 00, ArribaAbajo += Separacion);
 
                     // Any TipoComp other than "11" prints as a credit note C. The branches below
                     // follow the same pattern with "1" for A and "6" for B.
                     if (itemCompAfip.TipoComp == "11")
                     {
-                        TickeY = new Font("Terminal", 12, FontStyle.Regular);
+                        FuenteTicket = new Font("Terminal", 12, FontStyle.Regular);
                         formato.Alignment = StringAlignment.Center;
                         ArribaAbajo += 5;
-                        e.Graphics.DrawString("FACTURA C", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
-                        TickeY = new Font("Terminal", 9, FontStyle.Regular);
+                        e.Graphics.DrawString("FACTURA C", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                        FuenteTicket = new Font("Terminal", 9, FontStyle.Regular);
                         ArribaAbajo += 5;
-                        e.Graphics.DrawString("Original (Cod.011)", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                        e.Graphics.DrawString("Original (Cod.011)", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
                     }
                     else
                     {
-                        TickeY = new Font("Terminal", 12, FontStyle.Regular);
+                        FuenteTicket = new Font("Terminal", 12, FontStyle.Regular);
                         formato.Alignment = StringAlignment.Center;
                         ArribaAbajo += 5;
-                        e.Graphics.DrawString("NOTA DE CREDITO C", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
-                        TickeY = new Font("Terminal", 9, FontStyle.Regular);
+                        e.Graphics.DrawString("NOTA DE CREDITO C", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                        FuenteTicket = new Font("Terminal", 9, FontStyle.Regular);
                         ArribaAbajo += 5;
-                        e.Graphics.DrawString("Original (Cod.013)", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                        e.Graphics.DrawString("Original (Cod.013)", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
                     }
 
                 }
                 else
                 {
-                    e.Graphics.DrawString("IVA RESPONSABLE INSCRIPTO", TickeY, Brushes.Black, 00, ArribaAbajo += Separacion);
+                    e.Graphics.DrawString("IVA RESPONSABLE INSCRIPTO", FuenteTicket, Brushes.Black, 00, ArribaAbajo += Separacion);
 
                     if (CondVenta == "IVA Responsable Inscripto")
                     {
-                        e.Graphics.DrawString("A IVA RESPONSABLE INSCRIPTO", TickeY, Brushes.Black, 00, ArribaAbajo += Separacion);
+                        e.Graphics.DrawString("A IVA RESPONSABLE INSCRIPTO", FuenteTicket, Brushes.Black, 00, ArribaAbajo += Separacion);
                         if (itemCompAfip.TipoComp == "1")
                         {
-                            TickeY = new Font("Terminal", 12, FontStyle.Regular);
+                            FuenteTicket = new Font("Terminal", 12, FontStyle.Regular);
                             formato.Alignment = StringAlignment.Center;
                             ArribaAbajo += 5;
-                            e.Graphics.DrawString("FACTURA A", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
-                            TickeY = new Font("Terminal", 9, FontStyle.Regular);
+                            e.Graphics.DrawString("FACTURA A", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                            FuenteTicket = new Font("Terminal", 9, FontStyle.Regular);
                             ArribaAbajo += 5;
-                            e.Graphics.DrawString("Original (Cod.001)", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                            e.Graphics.DrawString("Original (Cod.001)", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
                         }
                         else
                         {
-                            TickeY = new Font("Terminal", 12, FontStyle.Regular);
+                            FuenteTicket = new Font("Terminal", 12, FontStyle.Regular);
                             formato.Alignment = StringAlignment.Center;
                             ArribaAbajo += 5;
-                            e.Graphics.DrawString("NOTA DE CREDITO A", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
-                            TickeY = new Font("Terminal", 9, FontStyle.Regular);
+                            e.Graphics.DrawString("NOTA DE CREDITO A", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                            FuenteTicket = new Font("Terminal", 9, FontStyle.Regular);
                             ArribaAbajo += 5;
-                            e.Graphics.DrawString("Original (Cod.003)", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                            e.Graphics.DrawString("Original (Cod.003)", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
                         }
                     }
                     else if (CondVenta == "Responsable Monotributo")
                     {
-                        e.Graphics.DrawString("A IVA MONOTRIBUTO", TickeY, Brushes.Black, 00, ArribaAbajo += Separacion);
+                        e.Graphics.DrawString("A IVA MONOTRIBUTO", FuenteTicket, Brushes.Black, 00, ArribaAbajo += Separacion);
                         if (itemCompAfip.TipoComp == "1")
                         {
-                            TickeY = new Font("Terminal", 12, FontStyle.Regular);
+                            FuenteTicket = new Font("Terminal", 12, FontStyle.Regular);
                             formato.Alignment = StringAlignment.Center;
                             ArribaAbajo += 5;
-                            e.Graphics.DrawString("FACTURA A", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
-                            TickeY = new Font("Terminal", 9, FontStyle.Regular);
+                            e.Graphics.DrawString("FACTURA A", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                            FuenteTicket = new Font("Terminal", 9, FontStyle.Regular);
                             ArribaAbajo += 5;
-                            e.Graphics.DrawString("Original (Cod.001)", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                            e.Graphics.DrawString("Original (Cod.001)", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
                         }
                         else
                         {
-                            TickeY = new Font("Terminal", 12, FontStyle.Regular);
+                            FuenteTicket = new Font("Terminal", 12, FontStyle.Regular);
                             formato.Alignment = StringAlignment.Center;
                             ArribaAbajo += 5;
-                            e.Graphics.DrawString("NOTA DE CREDITO A", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
-                            TickeY = new Font("Terminal", 9, FontStyle.Regular);
+                            e.Graphics.DrawString("NOTA DE CREDITO A", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                            FuenteTicket = new Font("Terminal", 9, FontStyle.Regular);
                             ArribaAbajo += 5;
-                            e.Graphics.DrawString("Original (Cod.003)", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                            e.Graphics.DrawString("Original (Cod.003)", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
                         }
                     }
                     else
                     {
-                        e.Graphics.DrawString("A CONSUMIDOR FINAL", TickeY, Brushes.Black, 00, ArribaAbajo += Separacion);
+                        e.Graphics.DrawString("A CONSUMIDOR FINAL", FuenteTicket, Brushes.Black, 00, ArribaAbajo += Separacion);
                         if (itemCompAfip.TipoComp == "6")
                         {
-                            TickeY = new Font("Terminal", 12, FontStyle.Regular);
+                            FuenteTicket = new Font("Terminal", 12, FontStyle.Regular);
                             formato.Alignment = StringAlignment.Center;
                             ArribaAbajo += 5;
-                            e.Graphics.DrawString("FACTURA B", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
-                            TickeY = new Font("Terminal", 9, FontStyle.Regular);
+                            e.Graphics.DrawString("FACTURA B", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                            FuenteTicket = new Font("Terminal", 9, FontStyle.Regular);
                             ArribaAbajo += 5;
-                            e.Graphics.DrawString("Original (Cod.006)", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                            e.Graphics.DrawString("Original (Cod.006)", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
                         }
                         else
                         {
-                            TickeY = new Font("Terminal", 12, FontStyle.Regular);
+                            FuenteTicket = new Font("Terminal", 12, FontStyle.Regular);
                             formato.Alignment = StringAlignment.Center;
                             ArribaAbajo += 5;
-                            e.Graphics.DrawString("NOTA DE CREDITO B", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
-                            TickeY = new Font("Terminal", 9, FontStyle.Regular);
+                            e.Graphics.DrawString("NOTA DE CREDITO B", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                            FuenteTicket = new Font("Terminal", 9, FontStyle.Regular);
                             ArribaAbajo += 5;
-                            e.Graphics.DrawString("Original (Cod.008)", TickeY, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
+                            e.Graphics.DrawString("Original (Cod.008)", FuenteTicket, Brushes.Black, 140, ArribaAbajo += Separacion, formato);
                         }
                     }
                 }
@@ -199,23 +199,23 @@ namespace Lanrevan
 
             ArribaAbajo += 5;
             formato.Alignment = StringAlignment.Far;
-            e.Graphics.DrawString("P.V. Nº " + nroPV + " Comp. Nº " + numComprobante, TickeY, Brushes.Black, 280, ArribaAbajo += Separacion, formato);
+            e.Graphics.DrawString("P.V. Nº " + nroPV + " Comp. Nº " + numComprobante, FuenteTicket, Brushes.Black, 280, ArribaAbajo += Separacion, formato);
             formato.Alignment = StringAlignment.Far;
-            e.Graphics.DrawString("Fecha " + itemDetalleVenta.Fecha.ToString("dd/MM/yyyy") + " Hora " + itemDetalleVenta.Hora, TickeY, Brushes.Black, 280, ArribaAbajo += Separacion, formato);
+            e.Graphics.DrawString("Fecha " + itemDetalleVenta.Fecha.ToString("dd/MM/yyyy") + " Hora " + itemDetalleVenta.Hora, FuenteTicket, Brushes.Black, 280, ArribaAbajo += Separacion, formato);
 
             string blnClienteFac = "";
             if (blnClienteFac != "")
             {
                 ArribaAbajo += Separacion;
-                e.Graphics.DrawString("Descripcion: ", TickeY, Brushes.Black, 0, ArribaAbajo += Separacion);
+                e.Graphics.DrawString("Descripcion: ", FuenteTicket, Brushes.Black, 0, ArribaAbajo += Separacion);
                 ArribaAbajo += Separacion;
-                e.Graphics.DrawString("Doc./Cuit: ", TickeY, Brushes.Black, 0, ArribaAbajo += Separacion);
+                e.Graphics.DrawString("Doc./Cuit: ", FuenteTicket, Brushes.Black, 0, ArribaAbajo += Separacion);
                 ArribaAbajo += Separacion;
-                e.Graphics.DrawString("Direccion: ", TickeY, Brushes.Black, 0, ArribaAbajo += Separacion);
+                e.Graphics.DrawString("Direccion: ", FuenteTicket, Brushes.Black, 0, ArribaAbajo += Separacion);
             }
             ArribaAbajo += Separacion;
 
-            TickeY = new Font("Terminal", 9, FontStyle.Regular);
+            FuenteTicket = new Font("Terminal", 9, FontStyle.Regular);
             Separacion = 16;
             double TotalMasTodo = 0;
             // Each item takes two lines. The quantity line also carries the line total, right
@@ -245,10 +245,10 @@ namespace Lanrevan
                     strTotalItem = string.Format("{0:N}", totalItem);
                 }
 
-                e.Graphics.DrawString(strDescrip, TickeY, Brushes.Black, 0, ArribaAbajo += Separacion);
-                e.Graphics.DrawString(fila.Cantidad.ToString() + "  X  " + strImpUnit, TickeY, Brushes.Black, 0, ArribaAbajo += Separacion);
+                e.Graphics.DrawString(strDescrip, FuenteTicket, Brushes.Black, 0, ArribaAbajo += Separacion);
+                e.Graphics.DrawString(fila.Cantidad.ToString() + "  X  " + strImpUnit, FuenteTicket, Brushes.Black, 0, ArribaAbajo += Separacion);
                 formato.Alignment = StringAlignment.Far;
-                e.Graphics.DrawString(strTotalItem, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
+                e.Graphics.DrawString(strTotalItem, FuenteTicket, Brushes.Black, 280, ArribaAbajo, formato);
                 // The running total always uses the VAT-inclusive price, whatever amount was
                 // printed for the item.
                 TotalMasTodo += fila.ImpUnit * fila.Cantidad;
@@ -270,9 +270,9 @@ namespace Lanrevan
                     ImpDescuento = string.Format("{0:N}", ImpDesc);
                 }
 
-                e.Graphics.DrawString("Descuento...", TickeY, Brushes.Black, 0, ArribaAbajo += Separacion);
+                e.Graphics.DrawString("Descuento...", FuenteTicket, Brushes.Black, 0, ArribaAbajo += Separacion);
                 formato.Alignment = StringAlignment.Far;
-                e.Graphics.DrawString("-" + ImpDescuento, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
+                e.Graphics.DrawString("-" + ImpDescuento, FuenteTicket, Brushes.Black, 280, ArribaAbajo, formato);
             }
 
             if (itemDetalleVenta.Rec != 0)
@@ -293,9 +293,9 @@ namespace Lanrevan
                     ImpRecargo = string.Format("{0:N}", ImpRec);
                 }
 
-                e.Graphics.DrawString("Recargo...", TickeY, Brushes.Black, 0, ArribaAbajo += Separacion);
+                e.Graphics.DrawString("Recargo...", FuenteTicket, Brushes.Black, 0, ArribaAbajo += Separacion);
                 formato.Alignment = StringAlignment.Far;
-                e.Graphics.DrawString(ImpRecargo, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
+                e.Graphics.DrawString(ImpRecargo, FuenteTicket, Brushes.Black, 280, ArribaAbajo, formato);
             }
 
             // ImpDesc and ImpRec are fixed amounts, and they are applied after both percentages.
@@ -313,9 +313,9 @@ namespace Lanrevan
                     ImpDescuento = string.Format("{0:N}", ImpDesc);
                 }
 
-                e.Graphics.DrawString("Descuento...", TickeY, Brushes.Black, 0, ArribaAbajo += Separacion);
+                e.Graphics.DrawString("Descuento...", FuenteTicket, Brushes.Black, 0, ArribaAbajo += Separacion);
                 formato.Alignment = StringAlignment.Far;
-                e.Graphics.DrawString("-" + ImpDescuento, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
+                e.Graphics.DrawString("-" + ImpDescuento, FuenteTicket, Brushes.Black, 280, ArribaAbajo, formato);
             }
             if (itemDetalleVenta.ImpRec != 0)
             {
@@ -331,9 +331,9 @@ namespace Lanrevan
                     ImpRecargo = string.Format("{0:N}", ImpRec);
                 }
 
-                e.Graphics.DrawString("Recargo...", TickeY, Brushes.Black, 0, ArribaAbajo += Separacion);
+                e.Graphics.DrawString("Recargo...", FuenteTicket, Brushes.Black, 0, ArribaAbajo += Separacion);
                 formato.Alignment = StringAlignment.Far;
-                e.Graphics.DrawString(ImpRecargo, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
+                e.Graphics.DrawString(ImpRecargo, FuenteTicket, Brushes.Black, 280, ArribaAbajo, formato);
             }
 
             // Rounding is printed only when it is enabled and non-zero. It is shown but not added
@@ -352,9 +352,9 @@ namespace Lanrevan
                 }
 
 
-                e.Graphics.DrawString("Redondeo", TickeY, Brushes.Black, 0, ArribaAbajo += Separacion);
+                e.Graphics.DrawString("Redondeo", FuenteTicket, Brushes.Black, 0, ArribaAbajo += Separacion);
                 formato.Alignment = StringAlignment.Far;
-                e.Graphics.DrawString(ImpRedondeo, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
+                e.Graphics.DrawString(ImpRedondeo, FuenteTicket, Brushes.Black, 280, ArribaAbajo, formato);
             }
 
 
@@ -368,43 +368,43 @@ namespace Lanrevan
             if (CondVenta == "IVA Responsable Inscripto" || CondVenta == "Responsable Monotributo")
             {
                 ArribaAbajo = ArribaAbajo + Separacion + Separacion;
-                e.Graphics.DrawString("SUBTOTAL", TickeY, Brushes.Black, 0, ArribaAbajo);
+                e.Graphics.DrawString("SUBTOTAL", FuenteTicket, Brushes.Black, 0, ArribaAbajo);
                 formato.Alignment = StringAlignment.Far;
-                e.Graphics.DrawString(ImpSubtotal, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
+                e.Graphics.DrawString(ImpSubtotal, FuenteTicket, Brushes.Black, 280, ArribaAbajo, formato);
                 ArribaAbajo += Separacion;
-                e.Graphics.DrawString("IVA 21%", TickeY, Brushes.Black, 000, ArribaAbajo);
+                e.Graphics.DrawString("IVA 21%", FuenteTicket, Brushes.Black, 000, ArribaAbajo);
                 formato.Alignment = StringAlignment.Far;
-                e.Graphics.DrawString(ImpIva21T, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
+                e.Graphics.DrawString(ImpIva21T, FuenteTicket, Brushes.Black, 280, ArribaAbajo, formato);
 
-                TickeY = new Font("Terminal", 11, FontStyle.Regular);
+                FuenteTicket = new Font("Terminal", 11, FontStyle.Regular);
                 ArribaAbajo = ArribaAbajo + Separacion + Separacion;
-                e.Graphics.DrawString("TOTAL", TickeY, Brushes.Black, 0, ArribaAbajo);
+                e.Graphics.DrawString("TOTAL", FuenteTicket, Brushes.Black, 0, ArribaAbajo);
                 formato.Alignment = StringAlignment.Far;
                 string ImprimoTotal = string.Format("{0:N}", itemDetalleVenta.Total);
-                e.Graphics.DrawString(ImprimoTotal, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
+                e.Graphics.DrawString(ImprimoTotal, FuenteTicket, Brushes.Black, 280, ArribaAbajo, formato);
             }
             else
             {
 
-                TickeY = new Font("Terminal", 11, FontStyle.Regular);
+                FuenteTicket = new Font("Terminal", 11, FontStyle.Regular);
                 ArribaAbajo = ArribaAbajo + Separacion + Separacion;
-                e.Graphics.DrawString("TOTAL", TickeY, Brushes.Black, 0, ArribaAbajo);
+                e.Graphics.DrawString("TOTAL", FuenteTicket, Brushes.Black, 0, ArribaAbajo);
                 formato.Alignment = StringAlignment.Far;
                 string ImprimoTotal = string.Format("{0:N}", itemDetalleVenta.Total);
-                e.Graphics.DrawString(ImprimoTotal, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
+                e.Graphics.DrawString(ImprimoTotal, FuenteTicket, Brushes.Black, 280, ArribaAbajo, formato);
                 // The 7-point font lets the legal legends fit within the ticket width.
-                TickeY = new Font("Terminal", 7, FontStyle.Regular);
+                FuenteTicket = new Font("Terminal", 7, FontStyle.Regular);
                 ArribaAbajo = ArribaAbajo + Separacion + Separacion;
-                e.Graphics.DrawString("Régimen de Transparencia Fiscal al Consumidor (Ley 27.743)", TickeY, Brushes.Black, 0, ArribaAbajo);
+                e.Graphics.DrawString("Régimen de Transparencia Fiscal al Consumidor (Ley 27.743)", FuenteTicket, Brushes.Black, 0, ArribaAbajo);
                 ArribaAbajo += Separacion;
-                e.Graphics.DrawString("IVA Contenido: $", TickeY, Brushes.Black, 0, ArribaAbajo);
+                e.Graphics.DrawString("IVA Contenido: $", FuenteTicket, Brushes.Black, 0, ArribaAbajo);
                 formato.Alignment = StringAlignment.Far;
-                e.Graphics.DrawString(ImpIva21T, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
+                e.Graphics.DrawString(ImpIva21T, FuenteTicket, Brushes.Black, 280, ArribaAbajo, formato);
 
                 ArribaAbajo += Separacion;
-                e.Graphics.DrawString("Otros Impuestos Nacionales Indirectos: $", TickeY, Brushes.Black, 0, ArribaAbajo);
+                e.Graphics.DrawString("Otros Impuestos Nacionales Indirectos: $", FuenteTicket, Brushes.Black, 0, ArribaAbajo);
                 formato.Alignment = StringAlignment.Far;
-                e.Graphics.DrawString("0,00", TickeY, Brushes.Black, 280, ArribaAbajo, formato);
+                e.Graphics.DrawString("0,00", FuenteTicket, Brushes.Black, 280, ArribaAbajo, formato);
 
 
                 // Only the exact text "SI" enables a legend.
@@ -415,7 +415,7 @@ namespace Lanrevan
                     foreach (string part in Lineas)
                     {
                         ArribaAbajo += Separacion;
-                        e.Graphics.DrawString(part, TickeY, Brushes.Black, 0, ArribaAbajo);
+                        e.Graphics.DrawString(part, FuenteTicket, Brushes.Black, 0, ArribaAbajo);
                     }
                 }
 
@@ -423,9 +423,9 @@ namespace Lanrevan
                 {
                     formato.Alignment = StringAlignment.Center;
                     ArribaAbajo += Separacion;
-                    e.Graphics.DrawString("147 - Teléfono Gratuito CABA,", TickeY, Brushes.Black, 140, ArribaAbajo, formato);
+                    e.Graphics.DrawString("147 - Teléfono Gratuito CABA,", FuenteTicket, Brushes.Black, 140, ArribaAbajo, formato);
                     ArribaAbajo += Separacion;
-                    e.Graphics.DrawString("Área de Defensa y Protección al Consumidor", TickeY, Brushes.Black, 140, ArribaAbajo, formato);
+                    e.Graphics.DrawString("Área de Defensa y Protección al Consumidor", FuenteTicket, Brushes.Black, 140, ArribaAbajo, formato);
                 }
             }
 
@@ -441,7 +441,7 @@ namespace Lanrevan
 
                 ArribaAbajo = ArribaAbajo + Separacion + Separacion;
                 formato.Alignment = StringAlignment.Near;
-                e.Graphics.DrawString("Obs: " + Observaciones, TickeY, Brushes.Black, 140, ArribaAbajo, formato);
+                e.Graphics.DrawString("Obs: " + Observaciones, FuenteTicket, Brushes.Black, 140, ArribaAbajo, formato);
             }
 
             //----------QR---------
@@ -461,28 +461,28 @@ namespace Lanrevan
                 Separacion = 12;
                 ArribaAbajo = ArribaAbajo + Separacion * 8;
 
-                TickeY = new Font("Terminal", 9, FontStyle.Regular);
+                FuenteTicket = new Font("Terminal", 9, FontStyle.Regular);
                 ArribaAbajo = ArribaAbajo + Separacion + Separacion;
                 formato.Alignment = StringAlignment.Center;
-                e.Graphics.DrawString("Referencia Electronica del Comprobante", TickeY, Brushes.Black, 140, ArribaAbajo, formato);
+                e.Graphics.DrawString("Referencia Electronica del Comprobante", FuenteTicket, Brushes.Black, 140, ArribaAbajo, formato);
                 ArribaAbajo += Separacion;
                 formato.Alignment = StringAlignment.Near;
-                e.Graphics.DrawString("CAE: " + itemDetalleVenta.CAE, TickeY, Brushes.Black, 0, ArribaAbajo, formato);
+                e.Graphics.DrawString("CAE: " + itemDetalleVenta.CAE, FuenteTicket, Brushes.Black, 0, ArribaAbajo, formato);
                 formato.Alignment = StringAlignment.Far;
-                e.Graphics.DrawString("Vto.: " + itemDetalleVenta.CAEVencimiento, TickeY, Brushes.Black, 280, ArribaAbajo, formato);
+                e.Graphics.DrawString("Vto.: " + itemDetalleVenta.CAEVencimiento, FuenteTicket, Brushes.Black, 280, ArribaAbajo, formato);
             }
             else
             {
-                TickeY = new Font("Terminal", 9, FontStyle.Regular);
+                FuenteTicket = new Font("Terminal", 9, FontStyle.Regular);
                 formato.Alignment = StringAlignment.Center;
                 ArribaAbajo = ArribaAbajo + Separacion + Separacion;
-                e.Graphics.DrawString("Documento no válido como factura", TickeY, Brushes.Black, 140, ArribaAbajo, formato);
+                e.Graphics.DrawString("Documento no válido como factura", FuenteTicket, Brushes.Black, 140, ArribaAbajo, formato);
             }
 
 
             formato.Alignment = StringAlignment.Center;
             ArribaAbajo = ArribaAbajo + Separacion + Separacion;
-            e.Graphics.DrawString("Gracias por su compra", TickeY, Brushes.Black, 140, ArribaAbajo, formato);
+            e.Graphics.DrawString("Gracias por su compra", FuenteTicket, Brushes.Black, 140, ArribaAbajo, formato);
 
             e.HasMorePages = false;
 
