@@ -113,6 +113,9 @@ namespace Lanrevan
                 else
                 {
                     e.Graphics.DrawString("IVA RESPONSABLE INSCRIPTO", FuenteTicket, Brushes.Black, 00, ArribaAbajo += Separacion);
+                    // The buyer's condition is the voucher's AFIP code: 1 for IVA Responsable Inscripto, 6 for Responsable Monotributo.
+                    if (itemCompAfip.CondicionIVAReceptor == "1") CondVenta = "IVA Responsable Inscripto";
+                    else if (itemCompAfip.CondicionIVAReceptor == "6") CondVenta = "Responsable Monotributo";
 
                     if (CondVenta == "IVA Responsable Inscripto")
                     {

@@ -98,6 +98,15 @@ namespace Lanrevan.Tests
                     Assert.Contains("image", Salida("pdfimages", "-list \"" + ruta + "\""));
                     Assert.Empty(UI.Mensajes);
 
+                    // To a Responsable Inscripto client: a Factura A, its lines without VAT and the VAT apart.
+                    await ElegirCliente(frm, await NuevoCliente("IVA Responsable Inscripto", "20-12345678-6"));
+                    await Escanear(frm, p);
+                    await AbrirPago(frm);
+                    frm.RFiscal.Checked = true;
+                    string facturaA = (await Ticket(frm.btnPagar, p.Descripcion)).texto;
+                    Assert.Contains("A IVA RESPONSABLE INSCRIPTO\n FACTURA A\n Original (Cod.001)\n", facturaA);
+                    Assert.Contains("1 X 826,45 826,45\n\nSUBTOTAL 826,45\nIVA 21% 173,55\n\nTOTAL 1.000,00", facturaA);
+
                     // A printer that is gone: the quote and the pre-sale say so, and a dollar line keeps its dollar
                     // price, so the pre-sale tried again stores it converted once.
                     var d = await NuevoProducto(10, 5, moneda: "DOL");
