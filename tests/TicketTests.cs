@@ -107,6 +107,18 @@ namespace Lanrevan.Tests
                     Assert.Contains("A IVA RESPONSABLE INSCRIPTO\n FACTURA A\n Original (Cod.001)\n", facturaA);
                     Assert.Contains("1 X 826,45 826,45\n\nSUBTOTAL 826,45\nIVA 21% 173,55\n\nTOTAL 1.000,00", facturaA);
 
+                    // Its annulment from Buscar Ventas prints the credit note A.
+                    var venta = new frmBuscarVentasItem((int)(await Numeradores()).IdVenta, true);
+                    venta.Show();
+                    await UI.Esperar(() => venta.txtTotal.Text != "");
+                    UI.Preguntas.Enqueue(DialogResult.Yes);
+                    string notaA = (await Ticket(venta.btnAnular, p.Descripcion)).texto;
+                    Assert.Contains("A IVA RESPONSABLE INSCRIPTO\n NOTA DE CREDITO A\n Original (Cod.003)\n", notaA);
+                    Assert.Contains("SUBTOTAL 826,45\nIVA 21% 173,55\n\nTOTAL 1.000,00", notaA);
+                    await UI.Esperar(() => venta.IsDisposed);
+                    Assert.Contains("Anular Venta: La venta se anuló correctamente", UI.Mensajes);
+                    UI.Mensajes.Clear();
+
                     // A printer that is gone: the quote and the pre-sale say so, and a dollar line keeps its dollar
                     // price, so the pre-sale tried again stores it converted once.
                     var d = await NuevoProducto(10, 5, moneda: "DOL");
